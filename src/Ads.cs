@@ -1,0 +1,240 @@
+using UnityEngine;
+using System.Text.RegularExpressions;
+using System.Net;
+
+using AppodealAds.Unity.Api;
+using AppodealAds.Unity.Common;
+
+public class Ads : MonoBehaviour, IBannerAdListener, IInterstitialAdListener, IPermissionGrantedListener, INonSkippableVideoAdListener {
+
+	public ButtonHelp ButtonHelp;
+
+	public static int quantityInterstitial;
+
+	public GameObject CanvasGDPR;
+	public static GameObject CanvasGDPRStatic;
+	public GameObject CanvasGame;
+	public static GameObject CanvasGameStatic;
+	
+	private string appKey = "YOUR_APPODEAL_APP_KEY"; 
+
+	void Awake()
+	{
+		if (PlayerPrefs.GetInt ("AdsNumber") == 0 || PlayerPrefs.GetInt ("AdsNumber") == 1 || PlayerPrefs.GetInt ("AdsNumber") == 3 ||
+		    PlayerPrefs.GetInt ("AdsNumber") == 4 || PlayerPrefs.GetInt ("AdsNumber") == 5 || PlayerPrefs.GetInt ("AdsNumber") == 6)
+			quantityInterstitial = PlayerPrefs.GetInt ("AdsNumber");
+		
+		else if (PlayerPrefs.GetInt ("AdsNumber") == 2 || PlayerPrefs.GetInt ("AdsNumber") != 0 || PlayerPrefs.GetInt ("AdsNumber") != 1 || PlayerPrefs.GetInt ("AdsNumber") != 3 ||
+		         PlayerPrefs.GetInt ("AdsNumber") != 4 || PlayerPrefs.GetInt ("AdsNumber") != 5 || PlayerPrefs.GetInt ("AdsNumber") != 6)
+			quantityInterstitial = 2;
+		Appodeal.requestAndroidMPermissions (this);
+	}
+
+	void Start()  
+	{
+		if (PlayerPrefs.GetInt ("GDPR_KEY") == 0) 
+		{
+			CanvasGDPRStatic = CanvasGDPR;
+			QueryPing ();
+		} 
+		else if (PlayerPrefs.GetInt ("GDPR_KEY") == 1)
+		{
+			Appodeal.initialize (appKey, Appodeal.INTERSTITIAL | Appodeal.BANNER | Appodeal.NON_SKIPPABLE_VIDEO,
+			                     true);
+
+			Appodeal.setInterstitialCallbacks (this);
+			
+			Appodeal.setNonSkippableVideoCallbacks(this);
+		}
+	}
+
+
+	static void QueryPing()
+	{
+		string ISP = string.Empty; 
+		
+		string url1 = "http://ip-api.com/json/?callback=yourfunction";
+		string url2 = "http://www.geoplugin.net/xml.gp";
+		
+		string data1 = string.Empty;
+		
+		string data2 = string.Empty;
+		
+		try
+		{
+			using (WebClient client0 = new WebClient())
+			{
+				string getData = client0.DownloadString(url1);
+				data1 = getData;
+			}
+			ISP = Regex.Match(data1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString();
+		}
+		catch
+		{
+			try
+			{
+				using (WebClient client0 = new WebClient())
+				{
+					string getData = client0.DownloadString(url2);
+					data2 = getData;
+				}
+				ISP = Regex.Match(data2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
+			}
+			catch
+			{
+				ISP = "error";
+			}
+		}
+
+		if (ISP == "AT" || ISP == "AUT" || ISP == "BE" || ISP == "BEL" || ISP == "BG" || ISP == "BGR" || ISP == "HR" || ISP == "HRV" || ISP == "CY" ||
+		    ISP == "CYP" || ISP == "CZ" || ISP == "CZE" || ISP == "DK" || ISP == "DNK" || ISP == "EE" || ISP == "EST" || ISP == "FI" || ISP == "FIN"||
+		    ISP == "FR" || ISP == "FRA" || ISP == "DE" || ISP == "DEU" || ISP == "GR" || ISP == "GRC" || ISP == "HU" ||
+		    ISP == "HUN" || ISP == "IS" || ISP == "ISL" || ISP == "IE" || ISP == "IRL" || ISP == "IT" || ISP == "ITA" || ISP == "LV" || ISP == "LVA" ||
+		    ISP == "LI" || ISP == "LIE" || ISP == "LT" || ISP == "LTU" || ISP == "LU" || ISP == "LUX" || ISP == "MT" || ISP == "MLT" || ISP == "NL" ||
+		    ISP == "NLD" || ISP == "NO" || ISP == "NOR" || ISP == "PL" || ISP == "POL" || ISP == "PT" || ISP == "PRT" || ISP == "RO" || ISP == "ROU" ||
+		    ISP == "SK" || ISP == "SVK" || ISP == "SI" || ISP == "SVN" || ISP == "ES" || ISP == "ESP" || ISP == "SE" || ISP == "SWE" || ISP == "CH" ||
+		    ISP == "CHE" || ISP == "GB" || ISP == "GBR")
+		{	
+			CanvasGDPRStatic.SetActive (true);
+		}
+		else if (ISP != "error")
+		{
+			PlayerPrefs.SetInt ("GDPR_KEY", 1);
+		}
+	}
+
+	public static void InterstitalTun()
+	{
+		if (PlayerPrefs.GetInt ("GDPR_KEY") == 0) 
+		{
+			QueryPing ();
+		} 
+		Appodeal.show (Appodeal.INTERSTITIAL);
+	}
+
+	public static void BannerShowTun()
+	{
+		if (PlayerPrefs.GetInt ("GDPR_KEY") == 0) 
+		{
+			QueryPing ();
+		} 
+		else if (PlayerPrefs.GetInt ("GDPR_KEY") == 1)
+		{
+			Appodeal.show (Appodeal.BANNER_BOTTOM);
+			Appodeal.setSmartBanners (false);
+		}
+	}
+
+	public static void BannerHideTun()
+	{
+		if (PlayerPrefs.GetInt ("GDPR_KEY") == 0) 
+		{
+			QueryPing ();
+		} 
+		Appodeal.hide (Appodeal.BANNER_BOTTOM);
+	}
+	
+	public static void VIDEOREWARDTun()
+	{
+		if (PlayerPrefs.GetInt ("GDPR_KEY") == 0) 
+		{
+			QueryPing ();
+		} 
+		Appodeal.show(Appodeal.NON_SKIPPABLE_VIDEO);
+	}
+	
+	public void onNonSkippableVideoLoaded(bool value)
+	{
+		Debug.Log("NonSkippable Video loaded");
+	}
+	
+	public void onNonSkippableVideoFailedToLoad()
+	{
+		print("Video failed");
+	}
+	
+	public void onNonSkippableVideoShown()
+	{
+		print("Video shown");
+	}
+	
+	public void onNonSkippableVideoClosed(bool value)
+	{
+		print("Video closed");
+	}
+	
+	public void onNonSkippableVideoFinished()
+	{
+		ButtonHelp.HelperToAnswerAfterVideo ();
+	}
+
+	
+	public void onBannerLoaded(bool value)
+	{
+		print ("Banner loaded");
+	}
+	
+	public void onBannerFailedToLoad() 
+	{
+		print ("Banner failed");
+	}
+	
+	public void onBannerShown() 
+	{
+		print ("Banner opened");
+	}
+	
+	public void onBannerClicked() 
+	{
+		print ("banner clicked");
+	}
+	
+	public void onInterstitialLoaded(bool value)
+	{
+		print ("Interstitial loaded");
+	}
+	
+	public void onInterstitialFailedToLoad() 
+	{
+		print ("Interstitial failed");
+	}
+	
+	public void onInterstitialShown() 
+	{
+		print ("Interstitial opened");
+	}
+	
+	public void onInterstitialClosed() 
+	{
+		print ("Interstitial closed");
+	}
+	
+	public void onInterstitialClicked() 
+	{
+		print ("Interstitial clicked");
+	}
+	
+	public void writeExternalStorageResponse (int result) 
+	{
+		if (result == 0) 
+		{
+			print ("WRITE_EXTERNAL_STORAGE permission granted");
+		} 
+		else 
+		{
+			print ("WRITE_EXTERNAL_STORAGE permission grant refused");
+		}
+	}
+
+	public void accessCoarseLocationResponse (int result) 
+	{
+		if (result == 0) 
+		{
+			print ("ACCESS_COARSE_LOCATION permission granted");
+		} 
+		else 
+		{
+			print ("ACCESS_COARSE_LOCATION permission grant refused");
+		}
+	}
+}

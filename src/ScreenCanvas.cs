@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class ScreenCanvas : MonoBehaviour {
+
+	void Awake()
+	{
+		if (((float)Screen.width / (float)Screen.height) >= 2)
+		{
+			gameObject.GetComponent<UnityEngine.UI.CanvasScaler> ().matchWidthOrHeight = 1;
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ScreenCanvasGDPR : MonoBehaviour {
+
+	public GameObject canvasScaler;
+	
+	void Awake()
+	{
+		if (((float)Screen.width / (float)Screen.height) >= 2)
+		{
+			canvasScaler.GetComponent<UnityEngine.UI.CanvasScaler> ().matchWidthOrHeight = 1;
+		}
+	}
+}
