@@ -372,6 +372,7 @@ namespace UnityEngine
 		static object Remap(object value, Dictionary<Object, Object> map)
 		{
 			if (value is Object o && map.TryGetValue(o, out var n)) return n;
+			if (value is Events.UnityEvent e) return e.Clone();
 			if (value is Array a && a.GetType().GetElementType().IsSubclassOf(typeof(Object)))
 			{
 				var copy = (Array)a.Clone();

@@ -11,6 +11,14 @@ namespace UnityEngine.Events
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction a) => listeners.Add(a);
 		public void RemoveAllListeners() => listeners.Clear();
+
+		/// <summary>For Instantiate: the copy gets its own event, with the same listeners.</summary>
+		internal UnityEvent Clone()
+		{
+			var copy = (UnityEvent)Activator.CreateInstance(GetType());
+			copy.listeners.AddRange(listeners);
+			return copy;
+		}
 		public void Invoke()
 		{
 			foreach (var a in listeners.ToArray())
