@@ -13,6 +13,7 @@ public static class Host
 	public static void RegisterScenes()
 	{
 		Engine.RegisterScene("menu", 0, MenuScene.Build);
+		Engine.RegisterScene("comics", 1, ComicsScene.Build);
 	}
 
 	/// <summary>A first start: no state but the PlayerPrefs file, then the menu.</summary>
@@ -71,10 +72,16 @@ public static class Host
 
 	// ---- the player's part ----
 
-	/// <summary>The active scene object of that name (inactive ones too when none is active).</summary>
+	/// <summary>
+	/// The active scene object of that name (inactive ones too when none is active); failing that, the
+	/// button whose label holds that text, as the level grid's copies of one prefab.
+	/// </summary>
 	public static GameObject Find(string name)
 	{
 		var all = Engine.AllObjects().Where(g => g.name == name).ToList();
+		if (all.Count == 0)
+			all = Engine.AllObjects().Where(g => g.GetComponent<Button>() != null
+				&& g.transform.Cast<Transform>().Any(c => c.GetComponent<Text>()?.text == name)).ToList();
 		return all.FirstOrDefault(g => g.activeInHierarchy) ?? all.FirstOrDefault();
 	}
 
@@ -143,11 +150,11 @@ public static class Host
 		if (g == null) return name + ": none";
 		var s = name + ": " + (g.activeInHierarchy ? "active" : "inactive") + " at " + g.transform.position;
 		var text = g.GetComponent<Text>();
-		if (text != null) s += " text \"" + text.text + "\"";
+		if (text != null) s += text.enabled ? " text \"" + text.text + "\"" : " text hidden";
 		var mesh = g.GetComponent<TextMesh>();
 		if (mesh != null) s += " text \"" + mesh.text + "\"";
 		var image = g.GetComponent<Image>();
-		if (image != null) s += " image " + (image.enabled ? "shown" : "hidden") + (image.sprite ? " " + image.sprite.name : "");
+		if (image != null) s += " image " + (image.enabled ? "shown" : "hidden") + (image.sprite ? " " + image.sprite.name : "") + (image.color.a != 1 ? " alpha " + image.color.a.ToString("0.##") : "");
 		var sprite = g.GetComponent<SpriteRenderer>();
 		if (sprite != null) s += " sprite " + (sprite.enabled ? "shown" : "hidden") + (sprite.sprite ? " " + sprite.sprite.name : "");
 		var anim = g.GetComponent<Animation>();
@@ -156,6 +163,10 @@ public static class Host
 		if (audio != null) s += audio.isPlaying ? " sound on" : " sound off";
 		var button = g.GetComponent<Button>();
 		if (button != null) s += button.interactable ? " clickable" : " locked";
+		var animator = g.GetComponent<Animator>();
+		if (animator != null) s += " flags on: " + string.Join(",", new[] { "MenuUI", "Exit", "Star", "Mail" }.Where(animator.GetBool).DefaultIfEmpty("none"));
+		var scaler = g.GetComponent<CanvasScaler>();
+		if (scaler != null) s += " match " + scaler.matchWidthOrHeight;
 		var slider = g.GetComponent<Slider>();
 		if (slider != null) s += " value " + slider.value.ToString("0.00");
 		return s;

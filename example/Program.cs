@@ -14,7 +14,7 @@ public static class Program
   press KEY | release KEY   a key: UpArrow, LeftArrow, RightArrow, Escape
   touch A B [Enter|Stay|Exit]   a contact between two objects
   tilt X              the device's acceleration along x
-  screen W H          the screen size
+  screen W H          the screen size (before the first frame: the scene is built again on it)
   show NAME           what can be seen of an object
   pref KEY            a stored PlayerPrefs value
   scene               the loaded scene
@@ -53,7 +53,11 @@ public static class Program
 			case "release": Input.ReleaseKey(Enum.Parse<KeyCode>(w[1])); break;
 			case "touch": Host.Contact(Host.Need(w[1]), Host.Need(w[2]), w.Length > 3 ? w[3] : "Enter"); break;
 			case "tilt": Input.acceleration = new Vector3(F(w[1]), 0, 0); break;
-			case "screen": Screen.width = int.Parse(w[1]); Screen.height = int.Parse(w[2]); break;
+			case "screen":
+				Screen.width = int.Parse(w[1]);
+				Screen.height = int.Parse(w[2]);
+				if (Engine.frameCount == 0) Engine.LoadScene(Application.loadedLevelName);
+				break;
 			case "show": Console.WriteLine(Host.Show(w[1])); break;
 			case "pref": Console.WriteLine(w[1] + " = " + (PlayerPrefs.HasKey(w[1]) ? PlayerPrefs.GetString(w[1], PlayerPrefs.GetInt(w[1]).ToString()) : "(none)")); break;
 			case "scene": Console.WriteLine(Application.loadedLevelName); break;
