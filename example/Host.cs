@@ -14,6 +14,7 @@ public static class Host
 	{
 		Engine.RegisterScene("menu", 0, MenuScene.Build);
 		Engine.RegisterScene("comics", 1, ComicsScene.Build);
+		Engine.RegisterScene("game", 2, GameScene.Build);
 	}
 
 	/// <summary>A first start: no state but the PlayerPrefs file, then the menu.</summary>

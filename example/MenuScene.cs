@@ -9,8 +9,7 @@ public static class MenuScene
 {
 	public static void Build()
 	{
-		// CameraAspectRatioFitter joins the camera with LevelSettings (it reads LevelSettings.level).
-		var camera = Host.Obj("Main Camera", null, typeof(Camera));
+		var camera = Host.Obj("Main Camera", null, typeof(Camera), typeof(CameraAspectRatioFitter));
 		camera.tag = "MainCamera";
 
 		// MenuSettings first: its Start writes the first start's defaults before the music and the options read them.
@@ -130,16 +129,14 @@ public static class MenuScene
 	/// <summary>
 	/// The exit, rating and mail dialogs of MenuToExit over the dimming BackGround. In the engine their
 	/// closing clips end with the dialog hidden; here the close buttons hide it along with the handler.
-	/// The rating dialog's "Rate" button waits for Rate, which joins the build with LevelSettings
-	/// (its MailCanvas, Feedback, StarCanvas and StarsGold are CanvasMail, Feedback, CanvasStar, Gold1-5).
 	/// </summary>
 	static void Dialogs(GameObject menu, GameObject levels)
 	{
 		var dim = Host.Hidden(Host.UI("BackGround", null, typeof(Image)));
 		var exit = Host.Hidden(Host.UI("CanvasExit", null, typeof(Animator)));
-		var star = Host.Hidden(Host.UI("CanvasStar", null, typeof(Animator)));
-		var mail = Host.Hidden(Host.UI("CanvasMail", null, typeof(Animator), typeof(Mail), typeof(Demo)));
 		var dialogs = Host.Add<MenuToExit>(Host.Obj("MenuToExit"));
+		var star = StarDialog(dim, () => dialogs.StartingOpenCanvasForStar(), () => dialogs.StartingOpenCanvasForMail());
+		var mail = star.transform.Find("Rate").GetComponent<Rate>().MailCanvas;
 		dialogs.CastleMenu = levels;
 		dialogs.CanvasStartingMenu = menu;
 		dialogs.CanvasExit = exit;
@@ -149,26 +146,43 @@ public static class MenuScene
 		dialogs.StarAnimator = star.GetComponent<Animator>();
 		dialogs.MailAnimator = mail.GetComponent<Animator>();
 		dialogs.BackGround = dim;
-		UnityAction Close(GameObject dialog, UnityAction handler) => () => { handler(); dialog.SetActive(false); dim.SetActive(false); };
 
 		Host.Button("Yes", exit, dialogs.ExitYes);
-		Host.Button("No", exit, Close(exit, dialogs.StartingOpenCanvasForExit));
-
-		// Stars' children 0-4 are the stars to press, 5-9 the gold ones over them: pressing star n (grey
-		// or gold) shows gold 1..n.
+		Host.Button("No", exit, Close(exit, dim, dialogs.StartingOpenCanvasForExit));
 		Host.Button("RateUs", menu, dialogs.StarOpenCanvas);
+	}
+
+	static UnityAction Close(GameObject dialog, GameObject dim, UnityAction handler) => () => { handler(); dialog.SetActive(false); dim.SetActive(false); };
+
+	/// <summary>
+	/// The rating dialog (CanvasStar, whose Rate button is usable once a gold star shows) with its
+	/// mail form, hidden. Stars' children 0-4 are the stars to press, 5-9 the gold ones over them:
+	/// pressing star n (grey or gold) shows gold 1..n. The close buttons call the given handlers.
+	/// </summary>
+	public static GameObject StarDialog(GameObject dim, UnityAction close, UnityAction closeMail)
+	{
+		var star = Host.Hidden(Host.UI("CanvasStar", null, typeof(Animator)));
+		var mail = Host.Hidden(Host.UI("CanvasMail", null, typeof(Animator), typeof(Mail), typeof(Demo)));
 		var stars = Host.UI("Stars", star);
-		var gold = new GameObject[5];
-		UnityAction Rating(int count) => () => { for (int i = 0; i < 5; i++) gold[i].SetActive(i < count); };
+		var gold = new Button[5];
+		UnityAction Rating(int count) => () => { for (int i = 0; i < 5; i++) gold[i].gameObject.SetActive(i < count); };
 		for (int n = 1; n <= 5; n++) Host.Button("Star" + n, stars, Rating(n));
-		for (int n = 1; n <= 5; n++) gold[n - 1] = Host.Button("Gold" + n, stars, Rating(n)).gameObject;
-		Host.UI("RateText", Host.Button("Rate", star).gameObject, typeof(Text));
-		Host.Button("StarClose", star, Close(star, dialogs.StartingOpenCanvasForStar));
+		for (int n = 1; n <= 5; n++) gold[n - 1] = Host.Button("Gold" + n, stars, Rating(n));
+		var rateButton = Host.Button("Rate", star);
+		Host.UI("RateText", rateButton.gameObject, typeof(Text));
+		var rate = Host.Add<Rate>(rateButton.gameObject);
+		rateButton.onClick.AddListener(rate.ClickRate);
+		rate.MailCanvas = mail;
+		rate.StarCanvas = star;
+		rate.StarsGold = gold;
+		Host.Button("StarClose", star, Close(star, dim, close));
 
 		var demo = mail.GetComponent<Demo>();
 		demo.Body = Host.UI("Feedback", mail, typeof(InputField)).GetComponent<InputField>();
+		rate.Feedback = demo.Body;
 		Host.Button("Send", mail, demo.SendMail);
-		Host.Button("MailClose", mail, Close(mail, dialogs.StartingOpenCanvasForMail));
+		Host.Button("MailClose", mail, Close(mail, dim, closeMail));
+		return star;
 	}
 
 	/// <summary>The loading canvas, hidden until a level is chosen; its LoadingController goes on to the next scene.</summary>

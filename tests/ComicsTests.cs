@@ -36,7 +36,6 @@ public class ComicsTests : Game
 		Assert.True(Host.Need("CanvasLoading").activeSelf && Host.Need("BackGroundLoading").activeSelf);
 		Assert.False(Host.Need("CanvasInstruction").activeSelf || Host.Need("BackGroundInstruction").activeSelf);
 		Seconds(2.5f);
-		Assert.Contains(Engine.errors, e => e.Message == "Scene 'game' is not registered");
-		Assert.Equal("comics", Application.loadedLevelName);
+		Assert.Equal("game", Application.loadedLevelName);
 	}
 }

@@ -8,7 +8,7 @@ public class MenuTests : Game
 {
 	static T Get<T>(string name) => Obj(name).GetComponent<T>();
 	static bool Active(string name) => Obj(name).activeSelf;
-	static bool GameRequested => Engine.errors.Any(e => e.Message == "Scene 'game' is not registered");
+	static bool GameRequested => Application.loadedLevelName == "game";
 	static Vector3 At(string name) => Obj(name).transform.position;
 
 	static void OpenLevels()

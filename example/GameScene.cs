@@ -1,0 +1,140 @@
+// The example host's "game" scene: LevelSettings with an object for each field it uses, built as
+// the engine scene would hold them. Art is a blank placeholder: sprites and materials carry names only.
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public static class GameScene
+{
+	/// <summary>How many children a level object holds, and each of those, for the level code to index.</summary>
+	static readonly int[] Shape = { 10, 2 };
+
+	public static void Build()
+	{
+		var level = Host.Add<LevelSettings>(Host.Obj("LevelSettings"));
+
+		var camera = Host.Obj("Camera", null, typeof(Camera), typeof(Animation), typeof(AudioSource), typeof(CameraAspectRatioFitter));
+		camera.tag = "MainCamera";
+		level.Camera = camera;
+
+		var flash = Host.Prefab("Flash", typeof(SpriteRenderer));
+
+		var door = Part("Door");
+		door.transform.GetChild(0).name = "DoorLeaf";
+		door.transform.GetChild(1).name = "DoorLock";
+		level.Door = door;
+		level.CastleLockObject = Part("CastleLockObject");
+		level.CastleLightCopy = Part("CastleLightCopy");
+		Host.Add<CastleCopy>(door).Castle = level.CastleLockObject;
+
+		var player = Host.Obj("Player", null, typeof(Rigidbody2D), typeof(Animator), typeof(SpriteRenderer), typeof(BoxCollider2D));
+		player.tag = "Player";
+		for (int i = 0; i < 4; i++) Host.Hidden(Part("Player_" + i, player));
+		level.Player = Host.Add<PlayerController>(player);
+		level.Player.jumpImpulse = 250;
+		level.Player.Door = door;
+		level.Player.Camera = camera;
+		level.PlayerGameObject = player;
+		level.Player_Copy = Host.Prefab("Player_Copy", typeof(SpriteRenderer));
+
+		level.KeyPos = Host.Obj("KeyPos");
+		var key = Part("Key", level.KeyPos, 2);
+		key.tag = "Key";
+		key.GetComponent<BoxCollider2D>().isTrigger = true;
+		var keyOpenDoor = Host.Add<KeyOpenDoor>(key);
+		keyOpenDoor.Door = door;
+		keyOpenDoor.Flash = flash;
+		level.Key = key;
+
+		level.LevelTextMesh = Host.Obj("LevelText", null, typeof(TextMesh)).GetComponent<TextMesh>();
+		level.Joystick = Joystick(level.Player);
+		var answer = Host.Hidden(Host.UI("AnswerPanel"));
+		level.AnswerText = Host.UI("AnswerText", answer, typeof(Text)).GetComponent<Text>();
+		level.Exit = Part("Exit");
+		level.Exit.GetComponent<BoxCollider2D>().isTrigger = true;
+
+		level.BarBehind = Host.Hidden(Part("BarBehind"));
+		Host.Add<TimeBar>(level.BarBehind);
+		level.StickSpins = Part("StickSpins");
+		Host.Add<StickSpinsRotate>(level.StickSpins);
+		level.Castle = Host.Hidden(Part("Castle"));
+		Host.Add<CastleNumberFull>(level.Castle);
+		level.TrafficLight = Host.Hidden(Part("TrafficLight"));
+		Host.Add<TrafficLight>(level.TrafficLight);
+		level.DoorDragAndDrop = Host.Hidden(Part("DoorDragAndDrop"));
+		Host.Add<DragAndDrop>(level.DoorDragAndDrop);
+		level.Gun = Host.Hidden(Part("Gun"));
+		level.BulletLeft = Host.Prefab("BulletLeft", typeof(SpriteRenderer), typeof(BoxCollider2D));
+		level.BulletRight = Host.Prefab("BulletRight", typeof(SpriteRenderer), typeof(BoxCollider2D));
+		level.KeyLeft = Host.Prefab("KeyLeft", typeof(SpriteRenderer), typeof(BoxCollider2D));
+		level.KeyLeft.tag = "Key";
+		Host.Add<SpawnBullet>(level.Gun.transform.GetChild(0).gameObject).Bullet = level.BulletLeft;
+		level.GenerateBoxsOne = Host.Hidden(Part("GenerateBoxsOne"));
+		Host.Add<BoxRandomMove>(level.GenerateBoxsOne);
+		level.GenerateBoxsTwo = Host.Hidden(Part("GenerateBoxsTwo"));
+		Host.Add<BoxRandomMove>(level.GenerateBoxsTwo);
+
+		level.Level = Part("Level", null, 10, 8);
+		level.LightToLevel = Part("LightToLevel", null, 4, 2, 1);
+		Host.Add<Light>(level.LightToLevel.transform.GetChild(2).GetChild(1).GetChild(0).gameObject);
+
+		var dim = Host.Hidden(Host.UI("BackGround", null, typeof(Image)));
+		level.BackGround = dim;
+		level.CanvasStar = MenuScene.StarDialog(dim, () => { }, () => { });
+		level.StarAnimator = level.CanvasStar.GetComponent<Animator>();
+
+		level.spritesTable = new[] { Sprite("Table_Red"), Sprite("Table_Yellow"), Sprite("Table_Shit"), Sprite("Table_White") };
+		level.positionKey = new Transform[20];
+		for (int i = 0; i < level.positionKey.Length; i++) level.positionKey[i] = Host.Obj("positionKey" + i).transform;
+		level.MaterialLight = new Material { name = "MaterialLight" };
+		level.KeyAnimatorBlesk = new RuntimeAnimatorController { name = "KeyAnimatorBlesk" };
+		level.colorBlack = Color.black;
+		level.colorWhite = Color.white;
+		level.colorYellow = Color.yellow;
+		level.colorShit = new Color(0.5f, 0.3f, 0.1f);
+
+		// Every other object field: a blank object of that name, hidden where the level code shows it.
+		foreach (var f in typeof(LevelSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			if (f.GetValue(level) is UnityEngine.Object o && o) continue;
+			if (f.FieldType == typeof(GameObject)) f.SetValue(level, Part(f.Name));
+			else if (f.FieldType == typeof(Sprite)) f.SetValue(level, Sprite(f.Name));
+		}
+	}
+
+	static Sprite Sprite(string name) => new Sprite { name = name };
+
+	/// <summary>A level object: sprite, box, animation and animator, with children (and theirs) of the same kind.</summary>
+	static GameObject Part(string name, GameObject parent = null, params int[] shape)
+	{
+		if (shape.Length == 0 && parent == null) shape = Shape;
+		var g = Host.Obj(name, parent, typeof(SpriteRenderer), typeof(BoxCollider2D), typeof(Animation), typeof(Animator));
+		g.GetComponent<SpriteRenderer>().sprite = Sprite(name);
+		for (int i = 0; shape.Length > 0 && i < shape[0]; i++) Part(name + "_" + i, g, shape[1..]);
+		return g;
+	}
+
+	/// <summary>The on-screen controls: each button's EventTrigger calls the player's methods.</summary>
+	static Joystick Joystick(PlayerController player)
+	{
+		var canvas = Host.UI("Joystick");
+		var joystick = Host.Add<Joystick>(canvas);
+		foreach (var f in typeof(Joystick).GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			if (f.FieldType != typeof(Button)) continue;
+			var button = Host.Button(f.Name, canvas);
+			f.SetValue(joystick, button);
+		}
+		return joystick;
+	}
+
+	static void Trigger(Button button, EventTriggerType type, UnityEngine.Events.UnityAction action)
+	{
+		var trigger = button.GetComponent<EventTrigger>() ?? button.gameObject.AddComponent<EventTrigger>();
+		var entry = new EventTrigger.Entry { eventID = type };
+		entry.callback.AddListener(action);
+		trigger.triggers.Add(entry);
+	}
+}
