@@ -49,6 +49,14 @@ public class Ads : MonoBehaviour, IBannerAdListener, IInterstitialAdListener, IP
 	}
 
 
+	public void AcceptGDPR()
+	{
+		PlayerPrefs.SetInt ("GDPR_KEY", 1);
+		CanvasGDPR.SetActive (false);
+		CanvasGame.SetActive (true);
+		Start ();
+	}
+
 	static void QueryPing()
 	{
 		string ISP = string.Empty; 
