@@ -22,6 +22,7 @@ public static class MenuScene
 		settings.CanvasLoading = loading;
 		settings.CanvasMenu = menu;
 		Host.Button("Play", menu, settings.ToStart);
+		AdsScene.Menu(menu);
 	}
 
 	/// <summary>The loading canvas, hidden until a level is chosen; its LoadingController goes on to the next scene.</summary>
