@@ -50,8 +50,7 @@ public static class GameScene
 
 		level.LevelTextMesh = Host.Obj("LevelText", null, typeof(TextMesh)).GetComponent<TextMesh>();
 		level.Joystick = Joystick(level.Player);
-		var answer = Host.Hidden(Host.UI("AnswerPanel"));
-		level.AnswerText = Host.UI("AnswerText", answer, typeof(Text)).GetComponent<Text>();
+		level.AnswerText = AdsScene.Game(level.Joystick.gameObject, level.Joystick.Button_Help);
 		level.Exit = Part("Exit");
 		level.Exit.GetComponent<BoxCollider2D>().isTrigger = true;
 

@@ -69,6 +69,8 @@ public static class MenuScene
 		var takeTorch = Host.Add<TouchTorch>(torch.gameObject);
 		takeTorch.Flash = Host.Hidden(Host.UI("TorchFlash", menu, typeof(Image)));
 		torch.onClick.AddListener(takeTorch.ClickTorch);
+
+		AdsScene.Menu(menu);
 	}
 
 	/// <summary>
