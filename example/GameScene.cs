@@ -11,6 +11,22 @@ public static class GameScene
 	/// <summary>How many children a level object holds, and each of those, for the level code to index.</summary>
 	static readonly int[] Shape = { 10, 2 };
 
+	/// <summary>The objects that start hidden: those the level code shows (and no level hides).</summary>
+	static readonly string[] Shown =
+	{
+		"ActiveFlyThree", "Ball", "BarBehind", "Block", "BoxTaps", "BoxsBonus", "ColliderWebExit", "DoorAndCastle", "DoorAndKeyColor",
+		"DoorAndKeyColorOrder", "DoorDragAndDrop", "DoorFake", "DoorLeft", "DoorRight", "DoorTrap", "DottedLine", "ExitFake1", "ExitFake2",
+		"FadesOut", "FireFly", "FirstAid", "FlyMoreFly", "FlyPos", "FlyPosFive", "FlyPosTapDestroy", "FlyPosTwo", "FlySpawn", "ForBar",
+		"FullSpins", "FullSpinsTimeCycle", "FullSpinsTimeCycleAndPlayerRun", "FullSpinsTouchDestroy", "GenerateBoxsOne", "GenerateBoxsTwo",
+		"Grid", "Gun", "KeyBigPos", "KeyControl", "KeyControlButtons", "KeyEmpty", "KeyEmptyPos", "KeyGenerate", "KeyPosForKey_1",
+		"KeyPosForKey_2", "KeyPosForKey_3", "KeySpecks", "KeyTimeDie", "KeyTrajectory", "KeysDiePlayer", "KeysFake", "KeysGameTwo",
+		"KeysNumber", "KeysTap", "KeysTwoLocation", "LastLevel", "LeaveLeftSpine", "Light", "LightToLevel", "LocationTwoBoxsAndZoom",
+		"LocationTwoTeleports", "MoreSpins", "PlatformGameTwo", "PlatformsHole", "PlatfromOnOffButtons", "Press", "Prisoner", "Rope",
+		"Security", "Smoke", "Spider", "SpinCeiling", "SpinFloor", "SpinesCamera", "SpinesForKeyMove", "Spines_StickGameTwo",
+		"Spines_StickKeyMove", "SpinsCentre", "SpinsForKey", "SpinsLeftAndRight", "SpinsUp", "StickHole", "StickSpins", "TableFakes",
+		"Teleport", "Teleports", "TextDoorObject", "TrafficLight", "Trampoline", "Trap", "TrollKeys", "Turntable", "Web",
+	};
+
 	public static void Build()
 	{
 		var level = Host.Add<LevelSettings>(Host.Obj("LevelSettings"));
@@ -53,6 +69,16 @@ public static class GameScene
 		level.AnswerText = AdsScene.Game(level.Joystick.gameObject, level.Joystick.Button_Help);
 		level.Exit = Part("Exit");
 		level.Exit.GetComponent<BoxCollider2D>().isTrigger = true;
+		var exit = Host.Add<ExitNextLevel>(level.Exit);
+		Host.Button("Skip", level.AnswerText.transform.parent.gameObject, exit.NextLevel);
+		level.KnocksObject = Host.Add<Knocks>(level.Joystick.Button_Help.gameObject);
+		level.Joystick.Button_Help.gameObject.AddComponent<Animation>();
+		Pause(level.Joystick, door, camera);
+
+		level.KeyControl = Host.Hidden(Part("KeyControl", null, 0));
+		Host.Add<Rigidbody2D>(level.KeyControl);
+		var keyMove = Host.Add<KeyMove>(level.KeyControl);
+		Wire(level.Joystick, level.Player, keyMove);
 
 		level.BarBehind = Host.Hidden(Part("BarBehind"));
 		Host.Add<TimeBar>(level.BarBehind);
@@ -76,6 +102,7 @@ public static class GameScene
 		Host.Add<BoxRandomMove>(level.GenerateBoxsTwo);
 
 		level.Level = Part("Level", null, 10, 8);
+		level.Level.tag = "Ground";
 		level.LightToLevel = Part("LightToLevel", null, 4, 2, 1);
 		Host.Add<Light>(level.LightToLevel.transform.GetChild(2).GetChild(1).GetChild(0).gameObject);
 
@@ -83,6 +110,9 @@ public static class GameScene
 		level.BackGround = dim;
 		level.CanvasStar = MenuScene.StarDialog(dim, () => { }, () => { });
 		level.StarAnimator = level.CanvasStar.GetComponent<Animator>();
+		var starTime = Host.Add<StarTimeReturn>(Host.Obj("StarTimeReturn"));
+		starTime.StarCanvas = level.CanvasStar;
+		starTime.MailCanvas = level.CanvasStar.transform.Find("Rate").GetComponent<Rate>().MailCanvas;
 
 		level.spritesTable = new[] { Sprite("Table_Red"), Sprite("Table_Yellow"), Sprite("Table_Shit"), Sprite("Table_White") };
 		level.positionKey = new Transform[20];
@@ -93,13 +123,16 @@ public static class GameScene
 		level.colorWhite = Color.white;
 		level.colorYellow = Color.yellow;
 		level.colorShit = new Color(0.5f, 0.3f, 0.1f);
+		foreach (var f in typeof(LevelSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
+			if (f.FieldType == typeof(Sprite)) f.SetValue(level, Sprite(f.Name));
 
 		// Every other object field: a blank object of that name, hidden where the level code shows it.
 		foreach (var f in typeof(LevelSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
 		{
 			if (f.GetValue(level) is UnityEngine.Object o && o) continue;
 			if (f.FieldType == typeof(GameObject)) f.SetValue(level, Part(f.Name));
-			else if (f.FieldType == typeof(Sprite)) f.SetValue(level, Sprite(f.Name));
+			else continue;
+			if (Array.IndexOf(Shown, f.Name) >= 0) ((GameObject)f.GetValue(level)).SetActive(false);
 		}
 	}
 
@@ -115,7 +148,7 @@ public static class GameScene
 		return g;
 	}
 
-	/// <summary>The on-screen controls: each button's EventTrigger calls the player's methods.</summary>
+	/// <summary>The on-screen controls: a button for each of Joystick's fields, the special sets hidden until a level shows them.</summary>
 	static Joystick Joystick(PlayerController player)
 	{
 		var canvas = Host.UI("Joystick");
@@ -125,8 +158,40 @@ public static class GameScene
 			if (f.FieldType != typeof(Button)) continue;
 			var button = Host.Button(f.Name, canvas);
 			f.SetValue(joystick, button);
+			if (f.Name.Contains("_Fake") || f.Name.Contains("Run") || f.Name.Contains("_Key") || f.Name.Contains("_Line")
+				|| f.Name.Contains("LeftJump") || f.Name.Contains("RightJump") || f.Name == "Button_Gravity")
+				button.gameObject.SetActive(false);
 		}
 		return joystick;
+	}
+
+	/// <summary>
+	/// Each button's EventTrigger, as the scene wires them: the direction buttons move while held and
+	/// stop when let go (the run buttons keep running), the jump buttons jump, the key buttons drive
+	/// the key (KeyMove); the fake ones do nothing.
+	/// </summary>
+	static void Wire(Joystick j, PlayerController p, KeyMove key)
+	{
+		foreach (var b in new[] { j.Button_Left, j.Button_Left_Line }) Hold(b, p.MoveLeft, p.MoveStop);
+		foreach (var b in new[] { j.Button_Right, j.Button_Right_Line }) Hold(b, p.MoveRight, p.MoveStop);
+		foreach (var b in new[] { j.Button_Jump, j.Button_Jump_Line }) Trigger(b, EventTriggerType.PointerDown, p.MoveJump);
+		Trigger(j.Button_LeftRun, EventTriggerType.PointerDown, p.MoveLeft);
+		Trigger(j.Button_RightRun, EventTriggerType.PointerDown, p.MoveRight);
+		Trigger(j.Button_LeftJump, EventTriggerType.PointerDown, p.MoveLeftJump);
+		Trigger(j.Button_RightJump, EventTriggerType.PointerDown, p.MoveRightJump);
+		Trigger(j.Button_Jump_KeyChange, EventTriggerType.PointerDown, p.MoveJupmsss);
+		Trigger(j.Button_Gravity, EventTriggerType.PointerDown, p.MoveGravity);
+		foreach (var b in new[] { j.Button_Left_Key, j.Button_Left_KeyOnly }) Hold(b, key.MoveLeft, key.MoveStop);
+		foreach (var b in new[] { j.Button_Right_Key, j.Button_Right_KeyOnly }) Hold(b, key.MoveRight, key.MoveStop);
+		foreach (var b in new[] { j.Button_Jump_Key, j.Button_Jump_KeyOnly }) Trigger(b, EventTriggerType.PointerDown, key.MoveJump);
+		foreach (var b in new[] { j.Button_Fake_Help, j.Button_Fake_Jump, j.Button_Fake_Left, j.Button_Fake_Pause, j.Button_Fake_Right })
+			b.gameObject.AddComponent<EventTrigger>();
+	}
+
+	static void Hold(Button button, UnityEngine.Events.UnityAction down, UnityEngine.Events.UnityAction up)
+	{
+		Trigger(button, EventTriggerType.PointerDown, down);
+		Trigger(button, EventTriggerType.PointerUp, up);
 	}
 
 	static void Trigger(Button button, EventTriggerType type, UnityEngine.Events.UnityAction action)
@@ -135,5 +200,20 @@ public static class GameScene
 		var entry = new EventTrigger.Entry { eventID = type };
 		entry.callback.AddListener(action);
 		trigger.triggers.Add(entry);
+	}
+
+	/// <summary>The pause button and its canvas: Continue, the music switch, Share and Menu.</summary>
+	static void Pause(Joystick joystick, GameObject door, GameObject camera)
+	{
+		var canvas = Host.Hidden(Host.UI("CanvasPause"));
+		var pause = Host.Add<ButtonPause>(joystick.Button_Pause.gameObject);
+		pause.PauseCanvas = canvas;
+		pause.Door = door;
+		pause.Camera = camera;
+		joystick.Button_Pause.onClick.AddListener(pause.PauseClick);
+		Host.Button("Continue", canvas, pause.Continue);
+		Host.Button("MusicGame", canvas, pause.MusicOnOff);
+		Host.Button("Share", canvas, pause.Share);
+		Host.Button("Menu", canvas, pause.Menu);
 	}
 }

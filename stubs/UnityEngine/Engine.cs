@@ -178,7 +178,9 @@ namespace UnityEngine
 		static void Frame()
 		{
 			frameCount++;
-			var behaviours = All().ToList();
+			var components = AllObjects().SelectMany(g => g.components).ToList();
+			var behaviours = components.OfType<MonoBehaviour>().ToList();
+			var bodies = components.OfType<Rigidbody2D>().ToList();
 			foreach (var b in behaviours)
 				if (!b.started && b.awoken && b.enabled && b.gameObject.activeInHierarchy && !b.destroyed)
 				{
@@ -192,26 +194,26 @@ namespace UnityEngine
 			{
 				Time.fixedAccumulator -= Time.fixedDeltaTime;
 				Time.inFixed = true;
-				foreach (var b in All().ToList()) if (Live(b)) Call(b, "FixedUpdate");
-				foreach (var rb in AllComponents<Rigidbody2D>().ToList())
+				foreach (var b in behaviours) if (Live(b)) Call(b, "FixedUpdate");
+				foreach (var rb in bodies)
 					if (rb.gameObject.activeInHierarchy && !rb.destroyed) rb.Step(Time.fixedDeltaTime);
 				Time.inFixed = false;
 				Time.fixedTime += Time.fixedDeltaTime;
 			}
 			Time.time += frameLength * Time.timeScale;
 
-			foreach (var b in All().ToList()) if (Live(b)) Call(b, "Update");
+			foreach (var b in behaviours) if (Live(b)) Call(b, "Update");
 
-			foreach (var b in All().ToList())
+			foreach (var b in behaviours)
 			{
-				if (!b.gameObject.activeInHierarchy || b.destroyed) continue;
+				if (b.coroutines.Count == 0 || !b.gameObject.activeInHierarchy || b.destroyed) continue;
 				foreach (var co in b.coroutines.ToList())
 				{
 					if (co.Alive) co.Step();
 					if (co.done) b.coroutines.Remove(co);
 				}
 			}
-			foreach (var b in All().ToList()) if (Live(b)) Call(b, "LateUpdate");
+			foreach (var b in behaviours) if (Live(b)) Call(b, "LateUpdate");
 
 			Input.EndFrame();
 			FlushDestroys();
