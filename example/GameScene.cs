@@ -64,6 +64,10 @@ public static class GameScene
 		keyOpenDoor.Flash = flash;
 		level.Key = key;
 
+		var spine = Part("Spine", null, 0);
+		spine.tag = "Spine";
+		spine.GetComponent<BoxCollider2D>().isTrigger = true;
+
 		level.LevelTextMesh = Host.Obj("LevelText", null, typeof(TextMesh)).GetComponent<TextMesh>();
 		level.Joystick = Joystick(level.Player);
 		level.AnswerText = AdsScene.Game(level.Joystick.gameObject, level.Joystick.Button_Help);

@@ -174,6 +174,8 @@ public static class MenuScene
 		Host.UI("RateText", rateButton.gameObject, typeof(Text));
 		var rate = Host.Add<Rate>(rateButton.gameObject);
 		rateButton.onClick.AddListener(rate.ClickRate);
+		// The engine's closing clip hides the dialog once Rate has lowered its "Star" flag.
+		rateButton.onClick.AddListener(() => { if (!star.GetComponent<Animator>().GetBool("Star")) { star.SetActive(false); dim.SetActive(false); } });
 		rate.MailCanvas = mail;
 		rate.StarCanvas = star;
 		rate.StarsGold = gold;
