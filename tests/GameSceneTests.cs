@@ -60,6 +60,14 @@ public class GameSceneTests : Game
 	}
 
 	[Fact]
+	public void Level161ZoomsTheCameraOnAWideScreen()
+	{
+		Screen.width = 2160;
+		try { Level(161); } finally { Screen.width = 1920; }
+		Assert.Equal(0.8f, Obj("Camera").GetComponent<Camera>().orthographicSize);
+	}
+
+	[Fact]
 	public void Level1KeyOpensTheDoorAndTheExitGoesOnAndUnlocks()
 	{
 		Level(1, ("GDPR_KEY", 1), ("AdsNumber", 2));

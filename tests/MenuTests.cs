@@ -261,6 +261,22 @@ public class MenuTests : Game
 	}
 
 	[Theory]
+	[InlineData(3, false)]
+	[InlineData(4, true)]
+	public void RateIsUsableOnceAGoldStarShowsAndFourStarsOpenTheStore(int stars, bool store)
+	{
+		Start();
+		Host.Click("RateUs");
+		Engine.Step(1);
+		Assert.False(Get<Button>("Rate").interactable);
+		Host.Click("Star" + stars);
+		Engine.Step(1);
+		Assert.True(Host.Click("Rate"));
+		Assert.Equal(store, Engine.logLines.Contains("[OpenURL] https://play.google.com/store/apps/details?id=com.example.OneLevelTwo"));
+		Assert.Equal(!store, Active("CanvasMail"));
+	}
+
+	[Theory]
 	[InlineData(2160, 1080, true)]
 	[InlineData(1920, 1080, false)]
 	[InlineData(1080, 1920, false)]
@@ -273,5 +289,6 @@ public class MenuTests : Game
 		Assert.Equal(!wide, Active("BackGroundMenu"));
 		Assert.Equal(wide ? 1 : 0, Get<CanvasScaler>("CanvasMenu").matchWidthOrHeight);
 		Assert.Equal(wide ? 1 : 0, Get<CanvasScaler>("CanvasLevels").matchWidthOrHeight);
+		Assert.Equal(wide ? 5f : 4.25f * height / width, Get<Camera>("Main Camera").orthographicSize, 3);
 	}
 }
