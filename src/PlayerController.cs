@@ -280,9 +280,9 @@ public class PlayerController : MonoBehaviour
 	{
 		if (collider.gameObject.CompareTag ("Spine")
 		    || collider.gameObject.CompareTag ("BonusFly")) {
-			// This toggles rather than sets, so a second spine or bonus trigger flips isDead back
-			// to false.
-			isDead = !isDead;
+			// This sets rather than toggles, so a second spine or bonus trigger before LevelSettings
+			// reads the flag keeps the player dead.
+			isDead = true;
 		}
 	}
 
