@@ -8,7 +8,8 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		public string name;
+		string nameField;
+		public virtual string name { get => nameField; set => nameField = value; }
 		internal bool destroyed;
 
 		public static implicit operator bool(Object o) => !ReferenceEquals(o, null) && !o.destroyed;
@@ -38,6 +39,8 @@ namespace UnityEngine
 	{
 		internal GameObject go;
 		public GameObject gameObject => go;
+		/// <summary>The name of its GameObject, as in the engine.</summary>
+		public override string name { get => go != null ? go.name : base.name; set { if (go != null) go.name = value; else base.name = value; } }
 		public Transform transform => go.transform;
 		public string tag { get => go.tag; set => go.tag = value; }
 		public T GetComponent<T>() => go.GetComponent<T>();
