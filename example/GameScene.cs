@@ -70,12 +70,28 @@ public static class GameScene
 		level.KeyLeft = Host.Prefab("KeyLeft", typeof(SpriteRenderer), typeof(BoxCollider2D));
 		level.KeyLeft.tag = "Key";
 		Host.Add<SpawnBullet>(level.Gun.transform.GetChild(0).gameObject).Bullet = level.BulletLeft;
+		// The shots are triggers; a bullet is a spike to the player.
+		foreach (var shot in new[] { level.BulletLeft, level.BulletRight, level.KeyLeft }) shot.GetComponent<BoxCollider2D>().isTrigger = true;
+		level.BulletLeft.tag = level.BulletRight.tag = "Spine";
+		// The first-aid box (105) fills the life bar; the colour keys (124) are pickups.
+		level.FirstAid = Host.Hidden(Part("FirstAid"));
+		level.FirstAid.GetComponent<BoxCollider2D>().isTrigger = true;
+		var firstAid = Host.Add<FirstAid>(level.FirstAid);
+		firstAid.timeBar = level.BarBehind.GetComponent<TimeBar>();
+		firstAid.Flash = flash;
+		level.DoorAndKeyColorOrder = Host.Hidden(Part("DoorAndKeyColorOrder"));
+		foreach (Transform slot in level.DoorAndKeyColorOrder.transform) slot.GetChild(0).GetComponent<BoxCollider2D>().isTrigger = true;
+		// The zone under the platforms that 80 switches on.
+		level.Platforms = Part("Platforms");
+		level.Platforms.GetComponent<BoxCollider2D>().isTrigger = true;
+		level.Platforms.GetComponent<BoxCollider2D>().enabled = false;
 		level.GenerateBoxsOne = Host.Hidden(Part("GenerateBoxsOne"));
 		Host.Add<BoxRandomMove>(level.GenerateBoxsOne);
 		level.GenerateBoxsTwo = Host.Hidden(Part("GenerateBoxsTwo"));
 		Host.Add<BoxRandomMove>(level.GenerateBoxsTwo);
 
 		level.Level = Part("Level", null, 10, 8);
+		level.Level.tag = "Ground";
 		level.LightToLevel = Part("LightToLevel", null, 4, 2, 1);
 		Host.Add<Light>(level.LightToLevel.transform.GetChild(2).GetChild(1).GetChild(0).gameObject);
 
