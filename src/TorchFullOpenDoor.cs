@@ -13,15 +13,30 @@ public class TorchFullOpenDoor : MonoBehaviour
     {
         if (collider.gameObject.CompareTag("Player"))
         {
-            // Checked before the increment, as in KeyColorFullOpenDoor.
-            if (LevelSettings.countTorch >= 2)
-            {
-                Door.GetComponent<Animation>().Play(LevelSettings.doorAnimPlay);
-            }
-            Instantiate(Flash, gameObject.transform.position, Quaternion.identity);
-            gameObject.SetActive(false);
-            gameObject.GetComponent<SpriteRenderer>().enabled = false;
-            LevelSettings.countTorch += 1;
+            Take();
         }
+    }
+
+    // The level only enables the torches' colliders and leaves them solid, so the player meets
+    // them by collision.
+    void OnCollisionEnter2D(Collision2D collision)
+    {
+        if (collision.gameObject.CompareTag("Player"))
+        {
+            Take();
+        }
+    }
+
+    void Take()
+    {
+        // Checked before the increment, as in KeyColorFullOpenDoor.
+        if (LevelSettings.countTorch >= 2)
+        {
+            Door.GetComponent<Animation>().Play(LevelSettings.doorAnimPlay);
+        }
+        Instantiate(Flash, gameObject.transform.position, Quaternion.identity);
+        gameObject.SetActive(false);
+        gameObject.GetComponent<SpriteRenderer>().enabled = false;
+        LevelSettings.countTorch += 1;
     }
 }
