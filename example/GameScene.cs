@@ -89,7 +89,12 @@ public static class GameScene
 		level.StickSpins = Part("StickSpins");
 		Host.Add<StickSpinsRotate>(level.StickSpins);
 		level.Castle = Host.Hidden(Part("Castle"));
-		Host.Add<CastleNumberFull>(level.Castle);
+		var castle = Host.Add<CastleNumberFull>(level.Castle);
+		for (int d = 0; d <= 9; d++)
+		{
+			int digit = d;
+			Host.Button("Digit" + d, level.Castle, () => castle.Number(digit));
+		}
 		level.TrafficLight = Host.Hidden(Part("TrafficLight"));
 		Host.Add<TrafficLight>(level.TrafficLight);
 		level.DoorDragAndDrop = Host.Hidden(Part("DoorDragAndDrop"));

@@ -165,14 +165,13 @@ public class GameRulesTests : Game, System.IDisposable
 		Touch("Player", "DoorLeaf");
 		Assert.True(Obj("Castle").activeSelf);
 		Assert.True(Obj("CastleBackGround").activeSelf);
-		var castle = Obj("Castle").GetComponent<CastleNumberFull>(); // what its digit buttons call
-		castle.Number(3);
-		castle.Number(8);
+		Host.Click("Digit3");
+		Host.Click("Digit8");
 		Engine.Step(1);
 		Assert.Null(Door);
 		Assert.True(Obj("Castle").activeSelf);
-		castle.Number(3);
-		castle.Number(7);
+		Host.Click("Digit3");
+		Host.Click("Digit7");
 		Engine.Step(1);
 		Assert.Equal("DoorOpen", Door);
 		Assert.False(Obj("Castle").activeSelf);
