@@ -1,35 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Sits on a platform. While the player (the object with PlayerController) touches it, the
-/// platform sinks 1 unit a second under his weight; it stops when he leaves.
+/// Sits on a platform. Like PlatformUp, but while the player touches it the platform sinks 1 unit
+/// a second under his weight.
 /// </summary>
-public class PlatformDown : MonoBehaviour
+public class PlatformDown : PlatformUp
 {
-    float speed = 1f;
-    bool playerOn;
-
-    void OnCollisionEnter2D(Collision2D collis)
+    void Awake()
     {
-        if (collis.gameObject.GetComponent<PlayerController>())
-        {
-            playerOn = true;
-        }
-    }
-
-    void OnCollisionExit2D(Collision2D collis)
-    {
-        if (collis.gameObject.GetComponent<PlayerController>())
-        {
-            playerOn = false;
-        }
-    }
-
-    void Update()
-    {
-        if (playerOn)
-        {
-            transform.Translate(new Vector3(0f, -speed * Time.deltaTime, 0f));
-        }
+        speed = -speed;
     }
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class PlatformUp : MonoBehaviour
 {
-    float speed = 1f;
+    protected float speed = 1f;
     bool playerOn;
 
     void OnCollisionEnter2D(Collision2D collis)

@@ -10,8 +10,8 @@ public class SpawnBullet : MonoBehaviour
 {
     public GameObject Bullet;
     float timeShot = 1.5f;
-    float speedShot = 3f;
-    float timeLife = 6f;
+    static float speedShot = 3f;
+    static float timeLife = 6f;
 
     void Start()
     {
@@ -24,14 +24,15 @@ public class SpawnBullet : MonoBehaviour
         {
             yield return new WaitForSeconds(timeShot);
             GameObject shot = Instantiate(Bullet, gameObject.transform.position, Quaternion.identity);
-            StartCoroutine(Fly(shot));
+            StartCoroutine(Fly(gameObject, shot));
         }
     }
 
-    IEnumerator Fly(GameObject shot)
+    /// <summary>Moves a shot of the given gun the way the gun faces, and removes it after its time.</summary>
+    public static IEnumerator Fly(GameObject gun, GameObject shot)
     {
         // The gun faces left unless its scale mirrors it.
-        float direction = gameObject.transform.lossyScale.x > 0 ? -1f : 1f;
+        float direction = gun.transform.lossyScale.x > 0 ? -1f : 1f;
         float time = 0f;
         while (shot && time < timeLife)
         {

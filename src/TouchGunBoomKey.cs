@@ -11,28 +11,12 @@ public class TouchGunBoomKey : MonoBehaviour
     public GameObject Bullet;
     public GameObject Key;
     public GameObject Gun;
-    float speedShot = 3f;
-    float timeLife = 6f;
     int countShot;
 
     void OnMouseDown()
     {
         countShot++;
         GameObject shot = Instantiate(countShot % 10 == 0 ? Key : Bullet, Gun.transform.position, Quaternion.identity);
-        StartCoroutine(Fly(shot));
-    }
-
-    IEnumerator Fly(GameObject shot)
-    {
-        // The gun faces left unless its scale mirrors it.
-        float direction = gameObject.transform.lossyScale.x > 0 ? -1f : 1f;
-        float time = 0f;
-        while (shot && time < timeLife)
-        {
-            shot.transform.position = shot.transform.position + new Vector3(direction * speedShot * Time.deltaTime, 0f, 0f);
-            time += Time.deltaTime;
-            yield return null;
-        }
-        Destroy(shot);
+        StartCoroutine(SpawnBullet.Fly(gameObject, shot));
     }
 }
