@@ -184,14 +184,15 @@ public class GameSceneTests : Game
 	[Fact]
 	public void PauseStopsTimeAndContinueBringsTheLevelsScaleBack()
 	{
-		Level(2);
+		Level(2, ("GDPR_KEY", 1));
 		Host.Click("Button_Pause");
 		Assert.Equal(0, Time.timeScale);
-		Assert.True(Obj("CanvasPause").activeSelf);
+		Assert.True(Obj("CanvasPause").activeSelf && Appodeal.bannerShown);
 		Host.Click("MusicGame");
 		Assert.Equal("Off", PlayerPrefs.GetString("Music"));
 		Host.Click("Continue");
 		Assert.Equal(2, Time.timeScale);
+		Assert.False(Appodeal.bannerShown);
 		Host.Click("Button_Pause");
 		Host.Click("Menu");
 		Engine.Step(1);
@@ -223,7 +224,13 @@ public class GameSceneTests : Game
 
 		Level(133);
 		Assert.Null(Door.playing);
-		Level(133, ("KeyMenu", "true"));
+		Host.Click("Button_Pause");
+		Host.Click("Menu");
+		Engine.Step(2);
+		Host.Click("KeyMenu");
+		Host.Click("Play");
+		Seconds(2.5f);
+		Engine.Step(2);
 		Assert.Equal("DoorOpen", Door.playing);
 	}
 
