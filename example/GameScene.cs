@@ -86,7 +86,7 @@ public static class GameScene
 
 		level.BarBehind = Host.Hidden(Part("BarBehind"));
 		Host.Add<TimeBar>(level.BarBehind);
-		level.StickSpins = Part("StickSpins");
+		level.StickSpins = Host.Hidden(Part("StickSpins"));
 		Host.Add<StickSpinsRotate>(level.StickSpins);
 		level.Castle = Host.Hidden(Part("Castle"));
 		var castle = Host.Add<CastleNumberFull>(level.Castle);
