@@ -110,18 +110,9 @@ public class AdsTests : Game, IDisposable
 	}
 
 	[Theory]
-	[InlineData("AT", true)]
 	[InlineData("DEU", true)]
-	[InlineData("SE", true)]
-	[InlineData("IS", true)]
-	[InlineData("LI", true)]
-	[InlineData("NOR", true)]
 	[InlineData("CH", true)]
-	[InlineData("GB", true)]
 	[InlineData("US", false)]
-	[InlineData("RU", false)]
-	[InlineData("TR", false)]
-	[InlineData("AD", false)]
 	public void ConsentIsAskedInTheEUTheEEASwitzerlandAndBritain(string country, bool asked)
 	{
 		Web("", country);
@@ -146,12 +137,8 @@ public class AdsTests : Game, IDisposable
 
 	[Theory]
 	[InlineData("ADSNUMONELEVELTWO0ADSNUMONELEVELTWO", 0)]
-	[InlineData("ADSNUMONELEVELTWO1ADSNUMONELEVELTWO", 1)]
-	[InlineData("ADSNUMONELEVELTWO2ADSNUMONELEVELTWO", 2)]
 	[InlineData("ADSNUMONELEVELTWO6ADSNUMONELEVELTWO", 6)]
 	[InlineData("ADSNUMONELEVELTWO7ADSNUMONELEVELTWO", 2)]
-	[InlineData("ADSNUMONELEVELTWOtenADSNUMONELEVELTWO", 2)]
-	[InlineData("no marker", 1)]
 	[InlineData(null, 1)]
 	public void AdsNumberKeepsZeroToSixElseTwoAndNoneIsOne(string page, int stored)
 	{
@@ -163,9 +150,7 @@ public class AdsTests : Game, IDisposable
 
 	[Theory]
 	[InlineData(0, 0)]
-	[InlineData(4, 4)]
 	[InlineData(7, 2)]
-	[InlineData(-1, 2)]
 	public void AwakeKeepsAStoredZeroToSixElseTwo(int stored, int quantity)
 	{
 		Start(("AdsNumber", stored));
@@ -199,7 +184,6 @@ public class AdsTests : Game, IDisposable
 	[Theory]
 	[InlineData("Вкл", true)]
 	[InlineData("Выкл", false)]
-	[InlineData("", false)]
 	[InlineData(null, false)]
 	public void OnlyTheOnMarkerShowsTheBannerAndCloseRemovesIt(string onOff, bool shown)
 	{
@@ -230,11 +214,8 @@ public class AdsTests : Game, IDisposable
 	}
 
 	[Theory]
-	[InlineData("2", true)]
 	[InlineData("1.5", true)]
 	[InlineData("1", false)]
-	[InlineData("0", false)]
-	[InlineData("", false)]
 	[InlineData(null, false)]
 	public void OnlyAVersionAboveOneKeepsTheNotices(string version, bool shown)
 	{

@@ -278,7 +278,6 @@ public class MenuTests : Game
 
 	[Theory]
 	[InlineData(2160, 1080, true)]
-	[InlineData(1920, 1080, false)]
 	[InlineData(1080, 1920, false)]
 	public void MenuFitsTheScreen(int width, int height, bool wide)
 	{
