@@ -1,6 +1,7 @@
 // The example host's "game" scene: LevelSettings with an object for each field it uses, built as
 // the engine scene would hold them. Art is a blank placeholder: sprites and materials carry names only.
 using System;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -53,7 +54,10 @@ public static class GameScene
 		level.Player.Door = door;
 		level.Player.Camera = camera;
 		level.PlayerGameObject = player;
-		level.Player_Copy = Host.Prefab("Player_Copy", typeof(SpriteRenderer));
+		// The corpse copies CopyPlayer leaves: one that falls and fades on the ground, one that stays.
+		level.Player_Copy = Host.Prefab("Player_Copy", typeof(SpriteRenderer), typeof(AudioSource), typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(PlayerCopy));
+		level.Player_Copy.GetComponent<BoxCollider2D>().isTrigger = true;
+		level.Player_Copy_Collider = Host.Prefab("Player_Copy_Collider", typeof(SpriteRenderer), typeof(AudioSource), typeof(BoxCollider2D), typeof(PlayerCopyCollider));
 
 		level.KeyPos = Host.Obj("KeyPos");
 		var key = Part("Key", level.KeyPos, 2);
@@ -116,6 +120,29 @@ public static class GameScene
 		firstAid.Flash = flash;
 		level.DoorAndKeyColorOrder = Host.Hidden(Part("DoorAndKeyColorOrder"));
 		foreach (Transform slot in level.DoorAndKeyColorOrder.transform) slot.GetChild(0).GetComponent<BoxCollider2D>().isTrigger = true;
+		// The keys of 33 and 169, the third of which opens the door; the trap key of 18.
+		foreach (var keys in new[] { level.KeysTap = Host.Hidden(Part("KeysTap")), level.KeysDiePlayer = Host.Hidden(Part("KeysDiePlayer")) })
+			for (int i = 0; i < 3; i++) Pickup<KeyDie>(keys.transform.GetChild(i).gameObject, door, flash);
+		level.Trap = Host.Hidden(Part("Trap"));
+		Pickup<KeyToDoorTrap>(level.Trap.transform.GetChild(0).gameObject, door, flash);
+		// 44's three keys changing colour, each opening the door of its colour (children 3-5).
+		level.DoorAndKeyColor = Host.Hidden(Part("DoorAndKeyColor"));
+		var doors = new[] { 3, 4, 5 }.Select(i => level.DoorAndKeyColor.transform.GetChild(i).gameObject).ToArray();
+		for (int i = 0; i < 3; i++)
+		{
+			var colourKey = level.DoorAndKeyColor.transform.GetChild(i).gameObject;
+			colourKey.GetComponent<BoxCollider2D>().isTrigger = true;
+			var names = new[] { "Key_Shit", "Key_Red", "Key_Yellow" };
+			Host.Add<KeyColorChange>(colourKey).spritesKey = Enumerable.Range(i, 3).Select(n => Sprite(names[n % 3])).ToArray();
+			var opens = Host.Add<KeyColorOpenDoor>(colourKey);
+			opens.Flash = flash;
+			opens.DoorColor = doors;
+		}
+		// The flies of the tapping level, each silenced and dropped by a tap.
+		level.FlyPosTapDestroy = Host.Hidden(Part("FlyPosTapDestroy"));
+		level.FlyPosTapDestroy.AddComponent<AudioSource>();
+		foreach (Transform fly in level.FlyPosTapDestroy.transform) fly.gameObject.AddComponent<AudioSource>().gameObject.AddComponent<FlyTapDestroy>();
+
 		// The zone under the platforms that 80 switches on.
 		level.Platforms = Part("Platforms");
 		level.Platforms.GetComponent<BoxCollider2D>().isTrigger = true;
@@ -161,6 +188,15 @@ public static class GameScene
 	}
 
 	static Sprite Sprite(string name) => new Sprite { name = name };
+
+	/// <summary>A pickup of the level: a trigger with the given key script on the door, with the flash.</summary>
+	static void Pickup<T>(GameObject pickup, GameObject door, GameObject flash) where T : Component
+	{
+		pickup.GetComponent<BoxCollider2D>().isTrigger = true;
+		var script = Host.Add<T>(pickup);
+		typeof(T).GetField("Door").SetValue(script, door);
+		typeof(T).GetField("Flash")?.SetValue(script, flash);
+	}
 
 	/// <summary>A level object: sprite, box, animation and animator, with children (and theirs) of the same kind.</summary>
 	static GameObject Part(string name, GameObject parent = null, params int[] shape)

@@ -156,6 +156,27 @@ public class GameRulesTests : Game, System.IDisposable
 		Assert.Equal(new[] { "DoorOpen", "DoorCloseNoTouchKey", "DoorOpen" }, Obj("Door").GetComponent<Animation>().played);
 	}
 
+	[Fact]
+	public void TheScenesKeysOpenTheirDoorsOnlyAsTheirLevelsSay()
+	{
+		Level(33);
+		Touch("Player", "KeysTap_0");
+		Touch("Player", "KeysTap_1");
+		Assert.Null(Door);
+		Touch("Player", "KeysTap_2");
+		Assert.Equal("DoorOpen", Door);
+
+		Level(44);
+		Seconds(2.1f);
+		Touch("Player", "DoorAndKeyColor_1");
+		Assert.Equal("DoorOpen", Obj("DoorAndKeyColor_4").GetComponent<Animation>().playing);
+		Assert.Null(Obj("DoorAndKeyColor_3").GetComponent<Animation>().playing);
+
+		Level(18);
+		Touch("Player", "Trap_0");
+		Assert.Equal("DoorCloseTrap", Door);
+	}
+
 	// ---- code lock ----
 
 	[Fact]
