@@ -138,6 +138,21 @@ public static class GameScene
 			opens.Flash = flash;
 			opens.DoorColor = doors;
 		}
+		// 100's buttons: the player standing in the zone "Right", "Left" or "Down" pushes the key that
+		// opens the door.
+		level.KeyControlButtons = Host.Hidden(Part("KeyControlButtons"));
+		var pushed = level.KeyControlButtons.transform.GetChild(3).gameObject;
+		Host.Add<Rigidbody2D>(pushed);
+		var pushedKey = Host.Add<KeyOpenDoor>(pushed);
+		pushedKey.Door = door;
+		pushedKey.Flash = flash;
+		for (int i = 0; i < 3; i++)
+		{
+			var zone = level.KeyControlButtons.transform.GetChild(i).gameObject;
+			zone.name = new[] { "Right", "Left", "Down" }[i];
+			zone.GetComponent<BoxCollider2D>().isTrigger = true;
+			Host.Add<KeyAndButtonControl>(zone).Key = pushed;
+		}
 		// The flies of the tapping level, each silenced and dropped by a tap.
 		level.FlyPosTapDestroy = Host.Hidden(Part("FlyPosTapDestroy"));
 		level.FlyPosTapDestroy.AddComponent<AudioSource>();

@@ -175,6 +175,13 @@ public class GameRulesTests : Game, System.IDisposable
 		Level(18);
 		Touch("Player", "Trap_0");
 		Assert.Equal("DoorCloseTrap", Door);
+
+		Level(100);
+		var key = Obj("KeyControlButtons_3").transform.position.x;
+		for (int i = 0; i < 10; i++) { Touch("Player", "Right", "Stay"); Engine.Step(1); }
+		Assert.True(Obj("KeyControlButtons_3").transform.position.x > key);
+		Touch("KeyControlButtons_3", "DoorLeaf");
+		Assert.Equal("DoorOpen", Door);
 	}
 
 	// ---- code lock ----
