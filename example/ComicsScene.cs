@@ -10,7 +10,7 @@ public static class ComicsScene
 		camera.tag = "MainCamera";
 		var music = Host.Obj("ComicsAudio", null, typeof(AudioSource)).GetComponent<AudioSource>();
 
-		var tutorial = MenuScene.Art(Host.Add<LanguageInstruction>(Host.Obj("LanguageInstruction")));
+		var tutorial = Host.Art(Host.Add<LanguageInstruction>(Host.Obj("LanguageInstruction")));
 		tutorial.BackGroundLoading = Host.Hidden(Host.UI("BackGroundLoading", null, typeof(Image)));
 		tutorial.CanvasLoad = MenuScene.Loading(camera.GetComponent<Camera>(), music);
 		tutorial.BackGroundInstruction = Host.UI("BackGroundInstruction", null, typeof(Image));

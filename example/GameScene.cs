@@ -189,8 +189,7 @@ public static class GameScene
 		level.colorWhite = Color.white;
 		level.colorYellow = Color.yellow;
 		level.colorShit = new Color(0.5f, 0.3f, 0.1f);
-		foreach (var f in typeof(LevelSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))
-			if (f.FieldType == typeof(Sprite)) f.SetValue(level, Sprite(f.Name));
+		Host.Art(level);
 
 		// Every other object field: a blank object of that name, hidden where the level code shows it.
 		foreach (var f in typeof(LevelSettings).GetFields(BindingFlags.Public | BindingFlags.Instance))

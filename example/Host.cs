@@ -71,6 +71,15 @@ public static class Host
 
 	public static T Add<T>(GameObject g) where T : Component => g.AddComponent<T>();
 
+	/// <summary>Gives each empty Sprite or Font field of the component a blank placeholder named after the field.</summary>
+	public static T Art<T>(T holder) where T : Component
+	{
+		foreach (var f in typeof(T).GetFields())
+			if (f.GetValue(holder) == null && (f.FieldType == typeof(Sprite) || f.FieldType == typeof(Font)))
+				f.SetValue(holder, f.FieldType == typeof(Sprite) ? (UnityEngine.Object)new Sprite { name = f.Name } : new Font { name = f.Name });
+		return holder;
+	}
+
 	// ---- the player's part ----
 
 	/// <summary>

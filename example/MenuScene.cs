@@ -14,7 +14,7 @@ public static class MenuScene
 
 		// MenuSettings first: its Start writes the first start's defaults before the music and the options read them.
 		var settings = Host.Add<MenuSettings>(Host.Obj("MenuSettings"));
-		var lang = Art(Host.Add<LangSystem>(Host.Obj("LangSystem")));
+		var lang = Host.Art(Host.Add<LangSystem>(Host.Obj("LangSystem")));
 		var audio = Host.Obj("MenuAudio", null, typeof(AudioSource), typeof(MenuAudio));
 		Host.Add<ButtonAudioSource>(Host.Obj("ButtonAudioSource", null, typeof(AudioSource)));
 
@@ -45,7 +45,7 @@ public static class MenuScene
 			Label(start.ButtonLevels, "Levels", "Уровни", "Livelli", "Niveaux", "Niveles", "Level", "Níveis", "レベル", "关卡", "레벨"),
 		};
 
-		var options = Art(Host.Add<JoystickOptions>(Host.Obj("Options", menu)));
+		var options = Host.Art(Host.Add<JoystickOptions>(Host.Obj("Options", menu)));
 		options.ButtonMusic = Icon(Host.Button("Music", menu, options.MusicOnOff));
 		options.ButtonLanguage = Icon(Host.Button("Language", menu, options.LanguageOnOff));
 		options.LangSys = lang;
@@ -193,22 +193,13 @@ public static class MenuScene
 	public static GameObject Loading(Camera camera, AudioSource music)
 	{
 		var canvas = Host.Hidden(Host.UI("CanvasLoading"));
-		var loading = Art(Host.Add<LoadingController>(canvas));
+		var loading = Host.Art(Host.Add<LoadingController>(canvas));
 		loading.music = music;
 		loading.Camera = camera;
 		loading.Slider = Host.UI("Slider", canvas, typeof(Slider)).GetComponent<Slider>();
 		loading.KeyLoading = Host.UI("KeyLoading", canvas, typeof(Image));
 		loading.TextLoad = Host.UI("TextLoad", canvas, typeof(Text)).GetComponent<Text>();
 		return canvas;
-	}
-
-	/// <summary>Gives each empty Sprite or Font field of the component a blank placeholder named after the field.</summary>
-	public static T Art<T>(T holder) where T : Component
-	{
-		foreach (var f in typeof(T).GetFields())
-			if (f.GetValue(holder) == null && (f.FieldType == typeof(Sprite) || f.FieldType == typeof(Font)))
-				f.SetValue(holder, f.FieldType == typeof(Sprite) ? (Object)new Sprite { name = f.Name } : new Font { name = f.Name });
-		return holder;
 	}
 
 	/// <summary>A label on the button, showing the English word until LangSystem applies the saved language.</summary>

@@ -16,11 +16,6 @@ namespace UnityEngine
 		public Vector2 offset;
 	}
 
-	public class CircleCollider2D : Collider2D
-	{
-		public float radius = 0.5f;
-	}
-
 	public class Collision2D
 	{
 		public GameObject gameObject;
@@ -67,8 +62,6 @@ namespace UnityEngine
 	{
 		public Collider2D collider;
 		public Vector2 point;
-		public float distance;
-		public Transform transform => collider ? collider.transform : null;
 	}
 
 	public static class Physics2D
@@ -93,7 +86,7 @@ namespace UnityEngine
 				float t0 = Math.Max(Math.Max(t0x, t0y), 0), t1 = Math.Min(t1x, t1y);
 				if (t0 > t1 || t0 > distance || t0 >= bestT) continue;
 				bestT = t0;
-				best = new RaycastHit2D { collider = box, point = origin + dir * t0, distance = t0 };
+				best = new RaycastHit2D { collider = box, point = origin + dir * t0 };
 			}
 			return best;
 		}
@@ -153,10 +146,8 @@ namespace UnityEngine
 			return true;
 		}
 		public void Stop(string clip) { if (playing == clip) playing = null; }
-		public void Stop() => playing = null;
 		public void Rewind(string clip) { }
 		public bool IsPlaying(string clip) => playing == clip;
-		public bool isPlaying => playing != null;
 	}
 
 	public class Camera : Behaviour
@@ -186,13 +177,6 @@ namespace UnityEngine
 			var c = transform.position;
 			return new Vector3(c.x + (p.x - Screen.width / 2f) * unit, c.y + (p.y - Screen.height / 2f) * unit, c.z + p.z);
 		}
-
-		public Vector3 WorldToScreenPoint(Vector3 w)
-		{
-			float unit = 2 * orthographicSize / Screen.height;
-			var c = transform.position;
-			return new Vector3((w.x - c.x) / unit + Screen.width / 2f, (w.y - c.y) / unit + Screen.height / 2f, w.z - c.z);
-		}
 	}
 
 	public class Light : Behaviour { public float intensity = 1f; }
@@ -200,7 +184,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public bool isPlaying { get; private set; }
-		public bool playOnAwake;
 		public void Play() => isPlaying = true;
 		public void Stop() => isPlaying = false;
 	}

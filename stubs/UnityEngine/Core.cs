@@ -51,7 +51,6 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		public bool enabled = true;
-		public bool isActiveAndEnabled => enabled && go.activeInHierarchy;
 	}
 
 	public class GameObject : Object
@@ -94,8 +93,6 @@ namespace UnityEngine
 				if (c is T t && !c.destroyed) return t;
 			return default;
 		}
-
-		public T[] GetComponents<T>() => components.Where(c => !c.destroyed).OfType<T>().ToArray();
 
 		public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
@@ -234,9 +231,6 @@ namespace UnityEngine
 		}
 
 		public void Translate(Vector3 v) => position = position + v;
-		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
-
-		public void SetParent(Transform p) => SetParent(p, true);
 
 		public void SetParent(Transform p, bool worldPositionStays)
 		{
@@ -258,8 +252,6 @@ namespace UnityEngine
 			list.Insert(Math.Max(0, Math.Min(index, list.Count)), this);
 		}
 
-		public int GetSiblingIndex() => parentField == null ? 0 : parentField.children.IndexOf(this);
-
 		/// <summary>A child by name, or by a path of names split by '/'.</summary>
 		public Transform Find(string path)
 		{
@@ -279,7 +271,6 @@ namespace UnityEngine
 	{
 		public Vector2 anchoredPosition;
 		public Vector2 anchorMin, anchorMax;
-		public Vector2 sizeDelta;
 	}
 
 	[AttributeUsage(AttributeTargets.Field)]

@@ -22,12 +22,6 @@ namespace UnityEngine
 			return co;
 		}
 
-		public void StopAllCoroutines()
-		{
-			foreach (var co in coroutines) co.done = true;
-			coroutines.Clear();
-		}
-
 		public static void print(object message) => Debug.Log(message);
 	}
 
@@ -73,14 +67,12 @@ namespace UnityEngine
 				if (y is IEnumerator nested) { stack.Push(nested); continue; }
 				if (y is WaitForSeconds w) { waitUntil = Time.time + w.seconds; waitingOn = w; }
 				else if (y is WWW || y is Coroutine) waitingOn = y;
-				else waitingOn = Engine.frameMarker;
-				if (waitingOn == Engine.frameMarker) waitUntil = -1f;
+				else { waitingOn = Engine.frameMarker; waitUntil = -1f; }
 				return;
 			}
 			done = true;
 		}
 
-		internal bool WaitsForFrame => waitingOn == Engine.frameMarker;
 		internal bool Alive => !done && owner && owner.gameObject.activeInHierarchy;
 	}
 
@@ -198,7 +190,6 @@ namespace UnityEngine
 				foreach (var rb in bodies)
 					if (rb.gameObject.activeInHierarchy && !rb.destroyed) rb.Step(Time.fixedDeltaTime);
 				Time.inFixed = false;
-				Time.fixedTime += Time.fixedDeltaTime;
 			}
 			Time.time += frameLength * Time.timeScale;
 
@@ -213,7 +204,6 @@ namespace UnityEngine
 					if (co.done) b.coroutines.Remove(co);
 				}
 			}
-			foreach (var b in behaviours) if (Live(b)) Call(b, "LateUpdate");
 
 			Input.EndFrame();
 			FlushDestroys();
@@ -267,8 +257,6 @@ namespace UnityEngine
 		}
 
 		public static IEnumerable<T> AllComponents<T>() => AllObjects().SelectMany(g => g.components.ToArray()).OfType<T>();
-
-		static IEnumerable<MonoBehaviour> All() => AllComponents<MonoBehaviour>();
 
 		/// <summary>The scene object of that name, active or not (for the host and tests).</summary>
 		public static GameObject Named(string name) => AllObjects().FirstOrDefault(g => g.name == name);
@@ -342,7 +330,7 @@ namespace UnityEngine
 			t.localScale = src.transform.localScale;
 			t.localRotation = src.transform.localRotation;
 			if (src.transform is RectTransform rs && t is RectTransform rt)
-			{ rt.anchoredPosition = rs.anchoredPosition; rt.anchorMin = rs.anchorMin; rt.anchorMax = rs.anchorMax; rt.sizeDelta = rs.sizeDelta; }
+			{ rt.anchoredPosition = rs.anchoredPosition; rt.anchorMin = rs.anchorMin; rt.anchorMax = rs.anchorMax; }
 			map[src] = copy;
 			map[src.transform] = t;
 			if (parent != null) { roots.Remove(copy); copy.transform.parentField = parent; parent.children.Add(copy.transform); }

@@ -16,12 +16,11 @@ namespace UnityEngine
 		internal static float realDelta = 0.02f, fixedAccumulator;
 		internal static bool inFixed;
 		public static float time { get; internal set; }
-		public static float fixedTime { get; internal set; }
 		public static float deltaTime => inFixed ? fixedDeltaTime : realDelta * timeScale;
-		internal static void Reset() { timeScale = 1f; time = 0; fixedTime = 0; fixedAccumulator = 0; }
+		internal static void Reset() { timeScale = 1f; time = 0; fixedAccumulator = 0; }
 	}
 
-	public enum KeyCode { None = 0, Escape = 27, Space = 32, UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276 }
+	public enum KeyCode { None = 0, Escape = 27, UpArrow = 273, RightArrow = 275, LeftArrow = 276 }
 
 	/// <summary>Keys the host presses and releases; a press or release shows in GetKeyDown/Up for one frame.</summary>
 	public static class Input
@@ -128,7 +127,6 @@ namespace UnityEngine
 			=> Data.TryGetValue(key, out var v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
 		public static void SetString(string key, string value) => Set(key, value);
 		public static bool HasKey(string key) => Data.ContainsKey(key);
-		public static void DeleteAll() { data = new Dictionary<string, JsonElement>(); if (File.Exists(path)) File.Delete(path); }
 	}
 
 	/// <summary>
@@ -139,7 +137,7 @@ namespace UnityEngine
 	{
 		static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
 		readonly System.Threading.Tasks.Task<byte[]> task;
-		public readonly string url;
+		readonly string url;
 
 		public WWW(string url)
 		{
@@ -152,7 +150,6 @@ namespace UnityEngine
 		}
 
 		public bool isDone => task.IsCompleted;
-		public string error => task.IsFaulted ? task.Exception.GetBaseException().Message : task.IsCompleted ? null : "";
 		public byte[] bytes => task.IsCompletedSuccessfully ? task.Result : new byte[0];
 		public string text => System.Text.Encoding.UTF8.GetString(bytes);
 		public Texture2D texture => new Texture2D { name = url, data = bytes };

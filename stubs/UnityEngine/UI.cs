@@ -10,7 +10,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction a) => listeners.Add(a);
-		public void RemoveAllListeners() => listeners.Clear();
 
 		/// <summary>For Instantiate: the copy gets its own event, with the same listeners.</summary>
 		internal UnityEvent Clone()
