@@ -15,7 +15,7 @@ public static class GameScene
 	/// <summary>The objects that start hidden: those the level code shows (and no level hides).</summary>
 	static readonly string[] Shown =
 	{
-		"ActiveFlyThree", "Ball", "BarBehind", "Block", "BoxTaps", "BoxsBonus", "ColliderWebExit", "DoorAndCastle", "DoorAndKeyColor",
+		"ActiveFlyThree", "Ball", "BarBehind", "Block", "BoxTaps", "BoxsBonus", "ColliderWebExit", "DoorAndKeyColor",
 		"DoorAndKeyColorOrder", "DoorDragAndDrop", "DoorFake", "DoorLeft", "DoorRight", "DoorTrap", "DottedLine", "ExitFake1", "ExitFake2",
 		"FadesOut", "FireFly", "FirstAid", "FlyMoreFly", "FlyPos", "FlyPosFive", "FlyPosTapDestroy", "FlyPosTwo", "FlySpawn", "ForBar",
 		"FullSpins", "FullSpinsTimeCycle", "FullSpinsTimeCycleAndPlayerRun", "FullSpinsTouchDestroy", "GenerateBoxsOne", "GenerateBoxsTwo",
@@ -58,6 +58,7 @@ public static class GameScene
 		level.Player_Copy = Host.Prefab("Player_Copy", typeof(SpriteRenderer), typeof(AudioSource), typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(PlayerCopy));
 		level.Player_Copy.GetComponent<BoxCollider2D>().isTrigger = true;
 		level.Player_Copy_Collider = Host.Prefab("Player_Copy_Collider", typeof(SpriteRenderer), typeof(AudioSource), typeof(BoxCollider2D), typeof(PlayerCopyCollider));
+		level.Player_Copy_Collider.tag = "Ground";
 
 		level.KeyPos = Host.Obj("KeyPos");
 		var key = Part("Key", level.KeyPos, 2);
@@ -75,6 +76,7 @@ public static class GameScene
 		level.LevelTextMesh = Host.Obj("LevelText", null, typeof(TextMesh)).GetComponent<TextMesh>();
 		level.Joystick = Joystick(level.Player);
 		level.AnswerText = AdsScene.Game(level.Joystick.gameObject, level.Joystick.Button_Help);
+		level.Joystick.Button_Fake_Help.onClick.AddListener(level.Joystick.Button_Help.GetComponent<ButtonHelp>().HelpClick);
 		level.Exit = Part("Exit");
 		level.Exit.GetComponent<BoxCollider2D>().isTrigger = true;
 		var exit = Host.Add<ExitNextLevel>(level.Exit);
@@ -86,6 +88,7 @@ public static class GameScene
 		level.KeyControl = Host.Hidden(Part("KeyControl", null, 0));
 		Host.Add<Rigidbody2D>(level.KeyControl);
 		var keyMove = Host.Add<KeyMove>(level.KeyControl);
+		Pickup<KeyOpenDoor>(level.KeyControl, door, flash, false);
 		Wire(level.Joystick, level.Player, keyMove);
 
 		level.BarBehind = Host.Hidden(Part("BarBehind"));
@@ -119,9 +122,16 @@ public static class GameScene
 		firstAid.timeBar = level.BarBehind.GetComponent<TimeBar>();
 		firstAid.Flash = flash;
 		level.DoorAndKeyColorOrder = Host.Hidden(Part("DoorAndKeyColorOrder"));
-		foreach (Transform slot in level.DoorAndKeyColorOrder.transform) slot.GetChild(0).GetComponent<BoxCollider2D>().isTrigger = true;
-		// The keys of 33 and 169, the third of which opens the door; the trap key of 18.
-		foreach (var keys in new[] { level.KeysTap = Host.Hidden(Part("KeysTap")), level.KeysDiePlayer = Host.Hidden(Part("KeysDiePlayer")) })
+		// 93's keys, to be taken red, yellow, brown (124 swaps their script for its own).
+		var colours = new[] { "Key_Yellow", "Key_Red", "Key_Shit" };
+		for (int i = 0; i < 3; i++)
+		{
+			var colourKey = level.DoorAndKeyColorOrder.transform.GetChild(i).GetChild(0).gameObject;
+			colourKey.GetComponent<SpriteRenderer>().sprite = Sprite(colours[i]);
+			Pickup<KeyColorFullOpenDoor>(colourKey, door, flash);
+		}
+		// The keys of 33 and 169 and the specks of 24, the third of which opens the door; the trap key of 18.
+		foreach (var keys in new[] { level.KeysTap = Host.Hidden(Part("KeysTap")), level.KeysDiePlayer = Host.Hidden(Part("KeysDiePlayer")), level.KeySpecks = Host.Hidden(Part("KeySpecks")) })
 			for (int i = 0; i < 3; i++) Pickup<KeyDie>(keys.transform.GetChild(i).gameObject, door, flash);
 		level.Trap = Host.Hidden(Part("Trap"));
 		Pickup<KeyToDoorTrap>(level.Trap.transform.GetChild(0).gameObject, door, flash);
@@ -151,6 +161,7 @@ public static class GameScene
 			var zone = level.KeyControlButtons.transform.GetChild(i).gameObject;
 			zone.name = new[] { "Right", "Left", "Down" }[i];
 			zone.GetComponent<BoxCollider2D>().isTrigger = true;
+			zone.AddComponent<AudioSource>();
 			Host.Add<KeyAndButtonControl>(zone).Key = pushed;
 		}
 		// The flies of the tapping level, each silenced and dropped by a tap.
@@ -199,17 +210,71 @@ public static class GameScene
 			else continue;
 			if (Array.IndexOf(Shown, f.Name) >= 0) ((GameObject)f.GetValue(level)).SetActive(false);
 		}
+
+		// The key chain (25, 76, 105, 113, 114, 122, 148): each holder's first child shows the next
+		// holder, the third the level's key.
+		var holders = new[] { level.KeyPosForKey_1, level.KeyPosForKey_2, level.KeyPosForKey_3, key };
+		for (int i = 0; i < 3; i++) Pickup<KeyToKey>(holders[i].transform.GetChild(0).gameObject, holders[i + 1], flash);
+		// The number keys (126, 152): the key of child i shows the digit i.
+		for (int i = 0; i < 10; i++)
+		{
+			var numberKey = level.KeysNumber.transform.GetChild(i).GetChild(0).gameObject;
+			numberKey.GetComponent<BoxCollider2D>().isTrigger = true;
+			Host.Obj("Number", numberKey, typeof(TextMesh)).GetComponent<TextMesh>().text = i.ToString();
+		}
+		// The keys in Key's place: 7's big key and the key on 74's rope, solid; 111's flying key.
+		level.KeyBigPos.AddComponent<Rigidbody2D>();
+		Pickup<KeyOpenDoor>(level.KeyBigPos, door, flash, false);
+		var ropeKey = level.Rope.transform.GetChild(0).gameObject;
+		foreach (var t in new[] { typeof(Rigidbody2D), typeof(HingeJoint2D), typeof(KeyHingeJoin2DDestroy) }) ropeKey.AddComponent(t);
+		Pickup<KeyOpenDoor>(ropeKey, door, flash, false);
+		Pickup<KeyOpenDoor>(level.KeyTrajectory, door, flash);
+		// 168's bars and 51's ball: a tap shows the key.
+		Host.Add<KeyGenerate>(level.KeyGenerate).Key = key;
+		Host.Add<KeyGenerate>(level.Ball).Key = key;
+		// 86: the countdown on child 1; at 0 the key, child 0, vanishes.
+		var timeDie = Host.Add<KeyTimeDie>(level.KeyTimeDie);
+		timeDie.Key = level.KeyTimeDie.transform.GetChild(0).gameObject;
+		timeDie.Text = level.KeyTimeDie.transform.GetChild(1).gameObject.AddComponent<TextMesh>();
+		timeDie.Flash = flash;
+		Pickup<KeyOpenDoor>(timeDie.Key, door, flash);
+		// 180: each tap changes the level's picture, the fifth shows the exit, child 0.
+		level.LastLevel.AddComponent<AudioSource>();
+		var last = Host.Add<LastLevel>(level.LastLevel);
+		last.spriteChange = Enumerable.Range(1, 5).Select(i => Sprite("LastLevel" + i)).ToArray();
+		last.Level = level.Level;
+		last.Exit = Host.Hidden(level.LastLevel.transform.GetChild(0).gameObject);
+		last.Exit.GetComponent<BoxCollider2D>().isTrigger = true;
+		last.Exit.AddComponent<ExitNextLevel>();
+		// 173's third bee follows the player; 172's flies are a bridge that gives way.
+		foreach (var t in new[] { typeof(AudioSource), typeof(FlyGoPlayer), typeof(FlyToPlayer), typeof(FlyMusic) }) level.ActiveFlyThree.AddComponent(t);
+		level.ActiveFlyThree.GetComponent<FlyGoPlayer>().Player = level.ActiveFlyThree.GetComponent<FlyToPlayer>().Player = player;
+		foreach (Transform fly in level.FlySpawn.transform)
+			foreach (var t in new[] { typeof(Rigidbody2D), typeof(AudioSource), typeof(FlyDirection) }) fly.gameObject.AddComponent(t);
+		foreach (var bees in new[] { level.FlyPos, level.FlyPosTwo, level.FlyPosFive, level.ActiveFlyThree, level.FlyMoreFly }) Danger(bees, "BonusFly");
+		foreach (var spikes in new[] { level.SpinsUp, level.SpinsLeftAndRight, level.LeaveLeftSpine, level.StickSpins, level.MoreSpins, level.SpinFloor,
+			level.SpinCeiling, level.SpinesCamera, level.FullSpins, level.FullSpinsTimeCycle, level.FullSpinsTimeCycleAndPlayerRun, level.FullSpinsTouchDestroy,
+			level.SpinsCentre, level.SpinsForKey, level.Spines_StickGameOne, level.Spines_StickGameTwo, level.Spines_StickKeyMove })
+			Danger(spikes, "Spine");
 	}
 
 	static Sprite Sprite(string name) => new Sprite { name = name };
 
-	/// <summary>A pickup of the level: a trigger with the given key script on the door, with the flash.</summary>
-	static void Pickup<T>(GameObject pickup, GameObject door, GameObject flash) where T : Component
+	/// <summary>A pickup of the level: a trigger (or solid) with the given key script on the door (or the key it shows), with the flash.</summary>
+	static void Pickup<T>(GameObject pickup, GameObject door, GameObject flash, bool trigger = true) where T : Component
 	{
-		pickup.GetComponent<BoxCollider2D>().isTrigger = true;
+		pickup.GetComponent<BoxCollider2D>().isTrigger = trigger;
 		var script = Host.Add<T>(pickup);
-		typeof(T).GetField("Door").SetValue(script, door);
+		(typeof(T).GetField("Door") ?? typeof(T).GetField("Key")).SetValue(script, door);
 		typeof(T).GetField("Flash")?.SetValue(script, flash);
+	}
+
+	/// <summary>What kills on touch, a spike set or a swarm: the object and all below it tagged so, triggers.</summary>
+	static void Danger(GameObject g, string tag)
+	{
+		g.tag = tag;
+		g.GetComponent<BoxCollider2D>().isTrigger = true;
+		foreach (Transform child in g.transform) Danger(child.gameObject, tag);
 	}
 
 	/// <summary>A level object: sprite, box, animation and animator, with children (and theirs) of the same kind.</summary>
@@ -242,13 +307,13 @@ public static class GameScene
 	/// <summary>
 	/// Each button's EventTrigger, as the scene wires them: the direction buttons move while held and
 	/// stop when let go (the run buttons keep running), the jump buttons jump, the key buttons drive
-	/// the key (KeyMove); the fake ones do nothing.
+	/// the key (KeyMove); the fake ones (17, 68) as the real ones of their names.
 	/// </summary>
 	static void Wire(Joystick j, PlayerController p, KeyMove key)
 	{
-		foreach (var b in new[] { j.Button_Left, j.Button_Left_Line }) Hold(b, p.MoveLeft, p.MoveStop);
-		foreach (var b in new[] { j.Button_Right, j.Button_Right_Line }) Hold(b, p.MoveRight, p.MoveStop);
-		foreach (var b in new[] { j.Button_Jump, j.Button_Jump_Line }) Trigger(b, EventTriggerType.PointerDown, p.MoveJump);
+		foreach (var b in new[] { j.Button_Left, j.Button_Left_Line, j.Button_Fake_Left }) Hold(b, p.MoveLeft, p.MoveStop);
+		foreach (var b in new[] { j.Button_Right, j.Button_Right_Line, j.Button_Fake_Right }) Hold(b, p.MoveRight, p.MoveStop);
+		foreach (var b in new[] { j.Button_Jump, j.Button_Jump_Line, j.Button_Fake_Jump }) Trigger(b, EventTriggerType.PointerDown, p.MoveJump);
 		Trigger(j.Button_LeftRun, EventTriggerType.PointerDown, p.MoveLeft);
 		Trigger(j.Button_RightRun, EventTriggerType.PointerDown, p.MoveRight);
 		Trigger(j.Button_LeftJump, EventTriggerType.PointerDown, p.MoveLeftJump);
@@ -258,8 +323,6 @@ public static class GameScene
 		foreach (var b in new[] { j.Button_Left_Key, j.Button_Left_KeyOnly }) Hold(b, key.MoveLeft, key.MoveStop);
 		foreach (var b in new[] { j.Button_Right_Key, j.Button_Right_KeyOnly }) Hold(b, key.MoveRight, key.MoveStop);
 		foreach (var b in new[] { j.Button_Jump_Key, j.Button_Jump_KeyOnly }) Trigger(b, EventTriggerType.PointerDown, key.MoveJump);
-		foreach (var b in new[] { j.Button_Fake_Help, j.Button_Fake_Jump, j.Button_Fake_Left, j.Button_Fake_Pause, j.Button_Fake_Right })
-			b.gameObject.AddComponent<EventTrigger>();
 	}
 
 	static void Hold(Button button, UnityEngine.Events.UnityAction down, UnityEngine.Events.UnityAction up)
@@ -285,6 +348,7 @@ public static class GameScene
 		pause.Door = door;
 		pause.Camera = camera;
 		joystick.Button_Pause.onClick.AddListener(pause.PauseClick);
+		joystick.Button_Fake_Pause.onClick.AddListener(pause.PauseClick);
 		Host.Button("Continue", canvas, pause.Continue);
 		Host.Button("MusicGame", canvas, pause.MusicOnOff);
 		Host.Button("Share", canvas, pause.Share);

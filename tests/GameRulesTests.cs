@@ -184,6 +184,55 @@ public class GameRulesTests : Game, System.IDisposable
 		Assert.Equal("DoorOpen", Door);
 	}
 
+	[Fact]
+	public void TheKeyChainTheNumberCodeAndTheSpikeSetsAreJoinedToTheirLevels()
+	{
+		Level(25);
+		for (int i = 1; i <= 3; i++) Touch("Player", "KeyPosForKey_" + i + "_0");
+		Touch("Player", "Key");
+		Assert.Equal("DoorOpen", Door);
+
+		Level(126);
+		foreach (var digit in "126") Touch("Player", "KeysNumber_" + digit + "_0");
+		Assert.Equal("DoorOpen", Door);
+
+		Level(8);
+		Touch("Player", "SpinsUp_0");
+		Engine.Step(1);
+		Assert.True(Died);
+	}
+
+	[Theory]
+	[InlineData(152, "KeysNumber_1_0", "KeysNumber_5_0", "KeysNumber_2_0")] // the code is the next level, 153
+	[InlineData(93, "DoorAndKeyColorOrder_1_0", "DoorAndKeyColorOrder_2_0")]  // red, then brown before yellow
+	public void AWrongCodeOrColourOrderKillsAndKeepsTheDoorShut(int level, params string[] keys)
+	{
+		Level(level);
+		foreach (var key in keys) Touch("Player", key);
+		Engine.Step(1);
+		Assert.True(Died);
+		Assert.Null(Door);
+	}
+
+	[Fact]
+	public void TheTimedKeyVanishesAtZeroAndTheFifthTapOnTheLastLevelShowsItsExit()
+	{
+		Level(86);
+		Seconds(5.5f);
+		Assert.Equal("7", Obj("KeyTimeDie_1").GetComponent<TextMesh>().text);
+		Seconds(7);
+		Assert.False(Obj("KeyTimeDie_0").activeSelf);
+
+		Level(180);
+		for (int i = 0; i < 4; i++) Host.Click("LastLevel");
+		Assert.False(Obj("LastLevel_0").activeSelf);
+		Host.Click("LastLevel");
+		Assert.Equal("LastLevel5", Obj("Level").GetComponent<SpriteRenderer>().sprite.name);
+		Touch("Player", "LastLevel_0");
+		Engine.Step(1);
+		Assert.Equal("menu", Application.loadedLevelName);
+	}
+
 	// ---- code lock ----
 
 	[Fact]

@@ -154,9 +154,8 @@ public class GameSceneTests : Game
 
 		Level(17);
 		Assert.False(Obj("Button_Right").activeSelf);
-		Host.Click("Button_Fake_Right");
-		Engine.Step(5);
-		Assert.Equal(0, Player.move);
+		Host.Down("Button_Fake_Right");
+		Assert.Equal(1, Player.move);
 	}
 
 	[Fact]
