@@ -63,10 +63,7 @@ public static class GameScene
 		level.KeyPos = Host.Obj("KeyPos");
 		var key = Part("Key", level.KeyPos, 2);
 		key.tag = "Key";
-		key.GetComponent<BoxCollider2D>().isTrigger = true;
-		var keyOpenDoor = Host.Add<KeyOpenDoor>(key);
-		keyOpenDoor.Door = door;
-		keyOpenDoor.Flash = flash;
+		Pickup<KeyOpenDoor>(key, door, flash);
 		level.Key = key;
 
 		var spine = Part("Spine", null, 0);
@@ -153,9 +150,7 @@ public static class GameScene
 		level.KeyControlButtons = Host.Hidden(Part("KeyControlButtons"));
 		var pushed = level.KeyControlButtons.transform.GetChild(3).gameObject;
 		Host.Add<Rigidbody2D>(pushed);
-		var pushedKey = Host.Add<KeyOpenDoor>(pushed);
-		pushedKey.Door = door;
-		pushedKey.Flash = flash;
+		Pickup<KeyOpenDoor>(pushed, door, flash, false);
 		for (int i = 0; i < 3; i++)
 		{
 			var zone = level.KeyControlButtons.transform.GetChild(i).gameObject;
