@@ -10,9 +10,11 @@ public class KeyActiveSpinsFloorAndCeiling : MonoBehaviour
         {
             SpinFloor.SetActive(true);
             SpinCeiling.SetActive(true);
-            // Each player entry adds another SpinsFloorAndCeilingGo component to both objects.
-            SpinFloor.AddComponent<SpinsFloorAndCeilingGo>();
-            SpinCeiling.AddComponent<SpinsFloorAndCeilingGo>();
+            if (SpinFloor.GetComponent<SpinsFloorAndCeilingGo>() == null)
+            {
+                SpinFloor.AddComponent<SpinsFloorAndCeilingGo>();
+                SpinCeiling.AddComponent<SpinsFloorAndCeilingGo>();
+            }
         }
     }
 }

@@ -22,8 +22,8 @@ public class LangSystem : MonoBehaviour
 	public Font fontKO;
 
 	/// <summary>
-	/// Awake, so the code is stored before any Start reads it (LoadingController's ToUpper throws
-	/// without it). JA, CH and KO can only be set here: the language button never reaches them.
+	/// Awake, so the code is stored before any Start reads it. JA, CH and KO can only be set here:
+	/// the language button never reaches them.
 	/// </summary>
 	void Awake()
 	{

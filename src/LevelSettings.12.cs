@@ -459,7 +459,7 @@ public partial class LevelSettings : MonoBehaviour
 			||level == 168 || level == 85 || level == 133 || level == 99 || level == 160 || level == 19 || level == 112 || level == 124
 			||level == 97 || level == 113 || level == 76 || level == 18 || level == 159 || level == 114 || level == 98 || level == 40
 			||level == 126 || level == 27 || level == 152 || level == 86 || level == 134 || level == 145|| level == 111 || level == 100
-			||level == 180 ||level == 174 || level == 24 || level == 144 || level == 164 || level==166 || level==165 || level==157
+			||level == 180 ||level == 174 || level == 24 || level == 172 || level == 144 || level == 164 || level==166 || level==165 || level==157
 			||level==138)
 		{
 			// The coroutine runs on this component, which is not the player being deactivated

@@ -328,7 +328,7 @@ public partial class LevelSettings : MonoBehaviour
         this.sp_TextLevel = "¿A dónde ir?";
         this.sp_TextAnswer = "La salida necesaria está en la esquina superior izquierda.";
         this.gr_TextLevel = "Wohin?";
-        this.gr_TextAnswer = "Der richtige Ausgang ist in der linken unteren Ecke.";
+        this.gr_TextAnswer = "Der richtige Ausgang ist in der linken oberen Ecke.";
         this.pr_TextLevel = "Aonde ir?";
         this.pr_TextAnswer = "A saída correta fica no canto superior esquerdo.";
         this.ja_TextLevel = "";

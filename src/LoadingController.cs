@@ -25,7 +25,7 @@ public class LoadingController : MonoBehaviour {
 	public Font fontCH;
 	public Font fontKO;
 
-	private string textLoadingLanguage;
+	private string textLoadingLanguage = "Loading";
 	void Start()
 	{
 		music.Stop ();

@@ -67,7 +67,7 @@ public class MenuToExit : MonoBehaviour
 	void Update (){
 		// Escape opens the exit dialog only on the bare starting menu. Other overlays must be
 		// inactive, so the dialogs do not stack.
-		if (Input.GetKey(KeyCode.Escape) && CanvasStar.activeSelf == false && CanvasStartingMenu.activeSelf == true && CanvasMail.activeSelf == false && CastleMenu.activeSelf == false){
+		if (Input.GetKeyDown(KeyCode.Escape) && CanvasStar.activeSelf == false && CanvasStartingMenu.activeSelf == true && CanvasMail.activeSelf == false && CastleMenu.activeSelf == false){
 			ExitOpenCanvas();
 		}
 	}

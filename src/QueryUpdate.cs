@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 public class QueryUpdate : MonoBehaviour {
 
@@ -38,7 +39,7 @@ public class QueryUpdate : MonoBehaviour {
 				Destroy (UpdateNoticeLevelMenu);
 				Destroy (UpdateNoticeRight);
 			}
-			else if (float.Parse(version) > originalVersion)
+			else if (float.TryParse(version, NumberStyles.Float, CultureInfo.InvariantCulture, out float remote) && remote > originalVersion)
 			{
 				UpdateBanner.SetActive (true);
 				UpdateNoticeLevelMenu.SetActive (true);

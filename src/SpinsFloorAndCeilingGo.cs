@@ -3,21 +3,12 @@ using UnityEngine;
 /// <summary>
 /// Added to the floor and ceiling spikes when the key is taken. The spikes close in, moving 0.5
 /// units a second towards the main camera's height. Once the game has been paused (timeScale 0)
-/// and then resumed, the spikes are gone. A second copy on the same object removes itself, so
-/// copies do not add up.
+/// and then resumed, the spikes are gone.
 /// </summary>
 public class SpinsFloorAndCeilingGo : MonoBehaviour
 {
     float speed = 0.5f;
     bool paused;
-
-    void Awake()
-    {
-        if (GetComponent<SpinsFloorAndCeilingGo>() != this)
-        {
-            Destroy(this);
-        }
-    }
 
     void Update()
     {

@@ -170,14 +170,18 @@ public class GameSceneTests : Game
 		for (int i = 0; i < 4; i++) { Touch("Player", "Spine"); Engine.Step(1); }
 		Assert.Equal("Knocks", Obj("Button_Help").GetComponent<Animation>().playing);
 
-		Level(4);
-		var scene = Obj("LevelSettings");
-		Touch("Player", "Spine");
-		Engine.Step(1);
-		Assert.False(Obj("Player").activeSelf);
-		Seconds(2.1f);
-		Assert.NotSame(scene, Obj("LevelSettings"));
-		Assert.True(Obj("Player").activeSelf);
+		// 172 too: its bridge of flies comes back only with the level.
+		foreach (var (level, spine) in new[] { (4, "Spine"), (172, "Spines_StickGameTwo_0") })
+		{
+			Level(level);
+			var scene = Obj("LevelSettings");
+			Touch("Player", spine);
+			Engine.Step(1);
+			Assert.False(Obj("Player").activeSelf);
+			Seconds(2.1f);
+			Assert.NotSame(scene, Obj("LevelSettings"));
+			Assert.True(Obj("Player").activeSelf);
+		}
 	}
 
 	[Fact]
@@ -258,6 +262,10 @@ public class GameSceneTests : Game
 		Engine.Step(2);
 		Assert.Equal(10, PlayerPrefs.GetInt("level"));
 		Assert.StartsWith("10. ", Obj("LevelText").GetComponent<TextMesh>().text);
+
+		Level(50, ("GDPR_KEY", 1), ("Language", "GR"));
+		Host.Click("Button_Help");
+		Assert.Equal("Der richtige Ausgang ist in der linken oberen Ecke.", Obj("AnswerText").GetComponent<Text>().text);
 	}
 
 	[Fact]

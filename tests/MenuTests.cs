@@ -62,6 +62,14 @@ public class MenuTests : Game
 		Assert.Equal(9, PlayerPrefs.GetInt("levelButton"));
 		Seconds(2.5f);
 		Assert.True(GameRequested);
+
+		// A stored code the game has no words for still loads, in English.
+		Start(("Language", "DE"));
+		Host.Click("Play");
+		Seconds(0.3f);
+		Assert.Equal("LOADING.", Get<Text>("TextLoad").text);
+		Seconds(2.2f);
+		Assert.True(GameRequested);
 	}
 
 	[Theory]
