@@ -43,7 +43,7 @@ public class GameSceneTests : Game
 			PlayerPrefs.SetInt("levelButton", level);
 			Engine.LoadScene("game");
 			Engine.Step(5);
-			failed.AddRange(Engine.errors.Select(e => level + ": " + e.Message + (e.StackTrace ?? "").Split((char)10).FirstOrDefault(l => l.Contains("/src/"))));
+			failed.AddRange(Engine.errors.Select(e => level + ": " + e.Message + (e.StackTrace ?? "").Split('\n').FirstOrDefault(l => l.Contains("/src/"))));
 			Engine.errors.Clear();
 			Assert.StartsWith(level + ". ", Obj("LevelText").GetComponent<TextMesh>().text);
 			Assert.Equal((level - 1) / 12, PlayerPrefs.GetInt("LevelCount"));
