@@ -74,7 +74,7 @@ public class AdsTests : Game, IDisposable
 		return answer;
 	}
 
-	// ---- 1. consent ----
+	// ---- consent ----
 
 	[Fact]
 	public void InTheEUConsentIsAskedAndTheAnswerStartsTheAds()
@@ -121,7 +121,7 @@ public class AdsTests : Game, IDisposable
 		Assert.Equal(asked ? 0 : 1, PlayerPrefs.GetInt("GDPR_KEY"));
 	}
 
-	// ---- 2. ad frequency ----
+	// ---- ad frequency ----
 
 	[Fact]
 	public void ThePageSetsTheAdFrequencyOfTheNextStart()
@@ -157,7 +157,7 @@ public class AdsTests : Game, IDisposable
 		Assert.Equal(quantity, Ads.quantityInterstitial);
 	}
 
-	// ---- 3. own banner ----
+	// ---- own banner ----
 
 	const string Banner = "RTUSTUDIOSTARTONELEVELTWO{0}RTUSTUDIOSTARTONELEVELTWO\n" +
 		"ONELEVELTWOURLhttps://studio.example/gameONELEVELTWOURL\nONELEVELTWOIMGhttps://studio.example/b.pngONELEVELTWOIMG\n";
@@ -198,7 +198,7 @@ public class AdsTests : Game, IDisposable
 		Assert.DoesNotContain(Engine.logLines, l => l.StartsWith("[OpenURL]"));
 	}
 
-	// ---- 4. update notice ----
+	// ---- update notice ----
 
 	static void WaitUpdate() => Until(() => Host.Find("UpdateBanner") == null || Shown("UpdateBanner"));
 
@@ -227,7 +227,7 @@ public class AdsTests : Game, IDisposable
 		Assert.Equal(shown, Shown("UpdateBanner"));
 	}
 
-	// ---- 5. help after a video ----
+	// ---- help after a video ----
 
 	[Fact]
 	public void HelpPlaysTheVideoThenShowsTheAnswer()
@@ -257,7 +257,7 @@ public class AdsTests : Game, IDisposable
 		Assert.True(Shown("AnswerPanel"));
 	}
 
-	// ---- 6. interstitial and banner ----
+	// ---- interstitial and banner ----
 
 	[Fact]
 	public void InterstitialAndBannerCallsReachTheSdkOnceStarted()
