@@ -129,8 +129,7 @@ namespace UnityEngine
 				if (c.destroyed) continue;
 				var m = Engine.FindMethod(c.GetType(), method);
 				if (m == null) continue;
-				var ps = m.GetParameters();
-				Engine.Invoke(c, m, ps.Length == 0 ? null : new[] { value });
+				Engine.Invoke(c, m, m.GetParameters().Length == 0 ? null : new[] { value });
 			}
 		}
 
