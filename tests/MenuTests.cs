@@ -8,7 +8,7 @@ public class MenuTests : Game
 {
 	static T Get<T>(string name) => Obj(name).GetComponent<T>();
 	static bool Active(string name) => Obj(name).activeSelf;
-	static bool GameRequested => Application.loadedLevelName == "game";
+	static bool GameLoaded => Application.loadedLevelName == "game";
 	static Vector3 At(string name) => Obj(name).transform.position;
 
 	static void OpenLevels()
@@ -61,7 +61,7 @@ public class MenuTests : Game
 		Host.Click("Play");
 		Assert.Equal(9, PlayerPrefs.GetInt("levelButton"));
 		Seconds(2.5f);
-		Assert.True(GameRequested);
+		Assert.True(GameLoaded);
 
 		// A stored code the game has no words for still loads, in English.
 		Start(("Language", "DE"));
@@ -69,7 +69,7 @@ public class MenuTests : Game
 		Seconds(0.3f);
 		Assert.Equal("LOADING.", Get<Text>("TextLoad").text);
 		Seconds(2.2f);
-		Assert.True(GameRequested);
+		Assert.True(GameLoaded);
 	}
 
 	[Theory]
@@ -110,7 +110,7 @@ public class MenuTests : Game
 		Assert.True(Active("CanvasLoading") && Active("BackGroundLoading"));
 		Assert.False(Active("CanvasLevels"));
 		Seconds(2.5f);
-		Assert.True(GameRequested);
+		Assert.True(GameLoaded);
 	}
 
 	[Theory]
