@@ -52,7 +52,7 @@ public class GameSceneTests : Game
 	}
 
 	[Fact]
-	public void PlayAndTheLevelSelectLoadTheSavedLevel()
+	public void PlayLoadsTheSavedLevel()
 	{
 		Play(37);
 		Assert.Equal("37. Coded lock", Obj("LevelText").GetComponent<TextMesh>().text);
