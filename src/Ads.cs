@@ -59,7 +59,7 @@ public class Ads : MonoBehaviour, IBannerAdListener, IInterstitialAdListener, IP
 
 	static void QueryPing()
 	{
-		string ISP = string.Empty; 
+		string country = string.Empty; 
 		
 		string url1 = "http://ip-api.com/json/?callback=yourfunction";
 		string url2 = "http://www.geoplugin.net/xml.gp";
@@ -70,42 +70,40 @@ public class Ads : MonoBehaviour, IBannerAdListener, IInterstitialAdListener, IP
 		
 		try
 		{
-			using (WebClient client0 = new WebClient())
+			using (WebClient client = new WebClient())
 			{
-				string getData = client0.DownloadString(url1);
-				data1 = getData;
+				data1 = client.DownloadString(url1);
 			}
-			ISP = Regex.Match(data1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString();
+			country = Regex.Match(data1, "(?<=\"countryCode\":\")(.*)(?=\",\"isp\":)").ToString();
 		}
 		catch
 		{
 			try
 			{
-				using (WebClient client0 = new WebClient())
+				using (WebClient client = new WebClient())
 				{
-					string getData = client0.DownloadString(url2);
-					data2 = getData;
+					data2 = client.DownloadString(url2);
 				}
-				ISP = Regex.Match(data2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
+				country = Regex.Match(data2, "(?<=<geoplugin_countryCode>)(.*)(?=</geoplugin_countryCode>)").ToString();
 			}
 			catch
 			{
-				ISP = "error";
+				country = "error";
 			}
 		}
 
-		if (ISP == "AT" || ISP == "AUT" || ISP == "BE" || ISP == "BEL" || ISP == "BG" || ISP == "BGR" || ISP == "HR" || ISP == "HRV" || ISP == "CY" ||
-		    ISP == "CYP" || ISP == "CZ" || ISP == "CZE" || ISP == "DK" || ISP == "DNK" || ISP == "EE" || ISP == "EST" || ISP == "FI" || ISP == "FIN"||
-		    ISP == "FR" || ISP == "FRA" || ISP == "DE" || ISP == "DEU" || ISP == "GR" || ISP == "GRC" || ISP == "HU" ||
-		    ISP == "HUN" || ISP == "IS" || ISP == "ISL" || ISP == "IE" || ISP == "IRL" || ISP == "IT" || ISP == "ITA" || ISP == "LV" || ISP == "LVA" ||
-		    ISP == "LI" || ISP == "LIE" || ISP == "LT" || ISP == "LTU" || ISP == "LU" || ISP == "LUX" || ISP == "MT" || ISP == "MLT" || ISP == "NL" ||
-		    ISP == "NLD" || ISP == "NO" || ISP == "NOR" || ISP == "PL" || ISP == "POL" || ISP == "PT" || ISP == "PRT" || ISP == "RO" || ISP == "ROU" ||
-		    ISP == "SK" || ISP == "SVK" || ISP == "SI" || ISP == "SVN" || ISP == "ES" || ISP == "ESP" || ISP == "SE" || ISP == "SWE" || ISP == "CH" ||
-		    ISP == "CHE" || ISP == "GB" || ISP == "GBR")
+		if (country == "AT" || country == "AUT" || country == "BE" || country == "BEL" || country == "BG" || country == "BGR" || country == "HR" || country == "HRV" || country == "CY" ||
+		    country == "CYP" || country == "CZ" || country == "CZE" || country == "DK" || country == "DNK" || country == "EE" || country == "EST" || country == "FI" || country == "FIN"||
+		    country == "FR" || country == "FRA" || country == "DE" || country == "DEU" || country == "GR" || country == "GRC" || country == "HU" ||
+		    country == "HUN" || country == "IS" || country == "ISL" || country == "IE" || country == "IRL" || country == "IT" || country == "ITA" || country == "LV" || country == "LVA" ||
+		    country == "LI" || country == "LIE" || country == "LT" || country == "LTU" || country == "LU" || country == "LUX" || country == "MT" || country == "MLT" || country == "NL" ||
+		    country == "NLD" || country == "NO" || country == "NOR" || country == "PL" || country == "POL" || country == "PT" || country == "PRT" || country == "RO" || country == "ROU" ||
+		    country == "SK" || country == "SVK" || country == "SI" || country == "SVN" || country == "ES" || country == "ESP" || country == "SE" || country == "SWE" || country == "CH" ||
+		    country == "CHE" || country == "GB" || country == "GBR")
 		{	
 			CanvasGDPRStatic.SetActive (true);
 		}
-		else if (ISP != "error")
+		else if (country != "error")
 		{
 			PlayerPrefs.SetInt ("GDPR_KEY", 1);
 		}
