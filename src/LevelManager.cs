@@ -28,8 +28,8 @@ public class LevelManager : MonoBehaviour
 		}
 
 		foreach (Level level in LevelList){
-			GameObject LevelButton = Instantiate(levelButton) as GameObject;
-			LevelButton button = LevelButton.GetComponent<LevelButton>();
+			GameObject buttonObject = Instantiate(levelButton);
+			LevelButton button = buttonObject.GetComponent<LevelButton>();
 			button.LevelText.text = level.LevelText;
 			button.LevelText.enabled = false;
 			
@@ -48,7 +48,7 @@ public class LevelManager : MonoBehaviour
 
 
 			// Passing false keeps the prefab's local layout rather than its world position.
-			LevelButton.transform.SetParent(Spacer,false);
+			buttonObject.transform.SetParent(Spacer,false);
 		}
 
 	}
