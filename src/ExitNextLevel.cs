@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class ExitNextLevel : MonoBehaviour
 {
-	int lastLevel = 180;
+	int lastLevel = LevelSettings.maxLevel;
 
 	void OnTriggerEnter2D(Collider2D collider)
 	{
