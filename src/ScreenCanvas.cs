@@ -4,7 +4,7 @@ public class ScreenCanvas : MonoBehaviour {
 
 	void Awake()
 	{
-		if (((float)Screen.width / (float)Screen.height) >= 2)
+		if (((float)Screen.width / Screen.height) >= 2)
 		{
 			gameObject.GetComponent<UnityEngine.UI.CanvasScaler> ().matchWidthOrHeight = 1;
 		}

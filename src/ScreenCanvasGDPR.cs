@@ -6,7 +6,7 @@ public class ScreenCanvasGDPR : MonoBehaviour {
 	
 	void Awake()
 	{
-		if (((float)Screen.width / (float)Screen.height) >= 2)
+		if (((float)Screen.width / Screen.height) >= 2)
 		{
 			canvasScaler.GetComponent<UnityEngine.UI.CanvasScaler> ().matchWidthOrHeight = 1;
 		}

@@ -7,12 +7,12 @@ public class ScreenMenu : MonoBehaviour {
 
 	void Awake()
 	{
-		if (((float)Screen.width / (float)Screen.height) < 2)
+		if (((float)Screen.width / Screen.height) < 2)
 		{
 			standartBackGroundMenu.SetActive (true);
 			screenBackGroundMenu.SetActive (false);
 		} 
-		else if (((float)Screen.width / (float)Screen.height) >= 2) 
+		else if (((float)Screen.width / Screen.height) >= 2) 
 		{
 			standartBackGroundMenu.SetActive (false);
 			screenBackGroundMenu.SetActive (true);
