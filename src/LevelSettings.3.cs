@@ -47,7 +47,7 @@ public partial class LevelSettings : MonoBehaviour
 
 
     // 3. Interface a little confused
-    void LevelInterfaceСonfused()
+    void LevelInterfaceConfused()
     {
         // All three positions are read before any is written. Writing first would overwrite a
         // position that is still needed, and two buttons would end up in the same spot.
@@ -107,7 +107,7 @@ public partial class LevelSettings : MonoBehaviour
         Camera.transform.Rotate(0f, 0f, 180f);
 
         // The positions are captured after the camera turn. The button shuffle is the same cycle
-        // as in LevelInterfaceСonfused.
+        // as in LevelInterfaceConfused.
         Vector3 buttonLeftPosition = Joystick.Button_Left.gameObject.GetComponent<RectTransform>().position;
         Vector3 buttonRightPosition = Joystick.Button_Right.gameObject.GetComponent<RectTransform>().position;
         Vector3 buttonJumpPosition = Joystick.Button_Jump.gameObject.GetComponent<RectTransform>().position;

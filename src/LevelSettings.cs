@@ -263,7 +263,7 @@ public partial class LevelSettings : MonoBehaviour
         LevelKeyCloseDoor();
         break;
       case 6:
-        LevelInterfaceСonfused();
+        LevelInterfaceConfused();
         break;
       case 7:
         LevelHeavyBigKey();
