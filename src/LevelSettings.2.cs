@@ -152,7 +152,7 @@ public partial class LevelSettings : MonoBehaviour {
 		// The collider added here gives the table a solid surface so it can act as a bridge; the
 		// offset and size are fitted to the table sprite and must be changed if that sprite
 		// changes.
-		BoxCollider2D coll = Table.AddComponent<BoxCollider2D>() as BoxCollider2D;
+		BoxCollider2D coll = Table.AddComponent<BoxCollider2D>();
 		coll.offset = new Vector2(0f,-0.01978362f);
 		coll.size = new Vector2(0.7821932f,0.6199996f);
 		Table.AddComponent<DragAndDrop>();
@@ -181,7 +181,7 @@ public partial class LevelSettings : MonoBehaviour {
 	{
 		// This collider is larger than the one in LevelTableDragAndDrop and is set as a trigger,
 		// so the table can be grabbed and dragged but nothing collides with it.
-		BoxCollider2D coll = Table.AddComponent<BoxCollider2D>() as BoxCollider2D;
+		BoxCollider2D coll = Table.AddComponent<BoxCollider2D>();
 		coll.offset = new Vector2(-0.005036592f,0.03310061f);
 		coll.size = new Vector2(0.9735837f,0.9272318f);
 		coll.isTrigger = true;
