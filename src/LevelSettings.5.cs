@@ -112,7 +112,7 @@ public partial class LevelSettings : MonoBehaviour
     {
         // Called before the door component is added, so the key is reconfigured first.
         KeyToKeyEmpty();
-        (Door.transform.GetChild (0)).gameObject.AddComponent<DoorBoomBoomBoom>().Door = Door;
+        Door.transform.GetChild (0).gameObject.AddComponent<DoorBoomBoomBoom>().Door = Door;
 
         this.ru_TextLevel = "Бей! Бей! Бей!";
         this.ru_TextAnswer = "Ударься игроком в дверь 3 раза.";
@@ -609,8 +609,8 @@ public partial class LevelSettings : MonoBehaviour
         // third children are switched on as well.
         SpinsForKey.SetActive(true);
         SpinsForKey.transform.position = new Vector3(-0.53f, 0.01639274f, 0f);
-        (SpinsForKey.transform.GetChild(1)).gameObject.SetActive(true);
-        (SpinsForKey.transform.GetChild(2)).gameObject.SetActive(true);
+        SpinsForKey.transform.GetChild(1).gameObject.SetActive(true);
+        SpinsForKey.transform.GetChild(2).gameObject.SetActive(true);
         // The key gets an extra behaviour for this stage only.
         Key.AddComponent<KeyOpenNextDoor>();
 
