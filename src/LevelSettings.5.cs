@@ -64,14 +64,14 @@ public partial class LevelSettings : MonoBehaviour
 
         // The new key behaviour must be given Flash while the old KeyOpenDoor still exists,
         // because its Flash is read from that component.
-        KeyOpenTheeDoor keyClass = Key.AddComponent<KeyOpenTheeDoor>();
+        KeyOpenTheeDoor threeDoorKey = Key.AddComponent<KeyOpenTheeDoor>();
         // If this line were moved below the Destroy call it would still find the component in the
         // same frame, because Unity only removes it at the end of the frame. It would fail in any
         // later frame.
-        keyClass.Flash = Key.GetComponent<KeyOpenDoor>().Flash;
-        keyClass.Door = Door;
-        keyClass.DoorLeft = DoorLeft;
-        keyClass.DoorRight = DoorRight;
+        threeDoorKey.Flash = Key.GetComponent<KeyOpenDoor>().Flash;
+        threeDoorKey.Door = Door;
+        threeDoorKey.DoorLeft = DoorLeft;
+        threeDoorKey.DoorRight = DoorRight;
 
         DoorRight.SetActive(true);
         DoorLeft.SetActive(true);
@@ -567,10 +567,10 @@ public partial class LevelSettings : MonoBehaviour
         MoreSpins.SetActive(true);
         // The behaviour is added to the camera and needs the player controller, the spike group
         // and the key spikes. All three are assigned right after it is created.
-        MoreSpinsStealthJumpPlayer setting = Camera.AddComponent<MoreSpinsStealthJumpPlayer>();
-        setting.CurrentPlayerController = Player;
-        setting.MoreSpins = MoreSpins;
-        setting.SpinsForKey = SpinsForKey;
+        MoreSpinsStealthJumpPlayer moreSpinsStealthJumpPlayer = Camera.AddComponent<MoreSpinsStealthJumpPlayer>();
+        moreSpinsStealthJumpPlayer.CurrentPlayerController = Player;
+        moreSpinsStealthJumpPlayer.MoreSpins = MoreSpins;
+        moreSpinsStealthJumpPlayer.SpinsForKey = SpinsForKey;
 
         this.ru_TextLevel = "Опасный прыжок";
         this.ru_TextAnswer = "Сложно? Можешь пропустить уровень.";
