@@ -347,7 +347,7 @@ public partial class LevelSettings : MonoBehaviour
     {
         // Child 1 of the door is turned off, so this depends on the door's children staying in
         // their current order.
-        Door.gameObject.transform.GetChild(1).gameObject.SetActive(false);
+        Door.transform.GetChild(1).gameObject.SetActive(false);
         KeyToKeyEmpty();
 
         ru_TextLevel = "Дверь открыта, залетай!";
@@ -469,7 +469,7 @@ public partial class LevelSettings : MonoBehaviour
     {
         // This uses the same child-1 door change as LevelJumpOpenDoor, but the key is also moved
         // to slot 4.
-        Door.gameObject.transform.GetChild(1).gameObject.SetActive(false);
+        Door.transform.GetChild(1).gameObject.SetActive(false);
         KeyPos.transform.position = positionKey[4].position;
         KeyToKeyEmpty();
 
