@@ -468,7 +468,7 @@ public partial class LevelSettings : MonoBehaviour
 			GameObject copy = Instantiate(Player_Copy, 													// нужное нам GO которое будет копироваться
 			                              new Vector2(PlayerGameObject.transform.position.x,							// координата x,
 			            PlayerGameObject.transform.position.y),									// координата y
-			                              Quaternion.identity) as GameObject;										// поворот
+			                              Quaternion.identity);										// поворот
 			copy.transform.localScale = PlayerGameObject.transform.localScale;
 			PlayerGameObject.SetActive(false);
 		}
@@ -480,7 +480,7 @@ public partial class LevelSettings : MonoBehaviour
 			GameObject frame = Instantiate(Player_Copy, 													// нужное нам GO которое будет копироваться
 			                              new Vector2(PlayerGameObject.transform.position.x,							// координата x,
 			            			      PlayerGameObject.transform.position.y),									// координата y
-			                              Quaternion.identity) as GameObject;										// поворот
+			                              Quaternion.identity);										// поворот
 			frame.transform.localScale = PlayerGameObject.transform.localScale;
 			if (level == 58 || level == 14)
 			{
