@@ -477,11 +477,11 @@ public partial class LevelSettings : MonoBehaviour
 		{
 			// On levels that do not reload, the copy stays as a corpse marker and the same player
 			// object is moved back to the level's start point.
-			GameObject frame = Instantiate(Player_Copy, 													// нужное нам GO которое будет копироваться
+			GameObject copy = Instantiate(Player_Copy, 													// нужное нам GO которое будет копироваться
 			                              new Vector2(PlayerGameObject.transform.position.x,							// координата x,
 			            			      PlayerGameObject.transform.position.y),									// координата y
 			                              Quaternion.identity);										// поворот
-			frame.transform.localScale = PlayerGameObject.transform.localScale;
+			copy.transform.localScale = PlayerGameObject.transform.localScale;
 			if (level == 58 || level == 14)
 			{
 				PlayerGameObject.transform.position = new Vector2(-3.44f,1.49f);
