@@ -48,7 +48,7 @@ public partial class LevelSettings : MonoBehaviour
 
 	void LevelLocationTwoGravity()
 	{
-		// Must come first: it resets KeyPos, and line 60 then moves the key to this level's spot.
+		// Must come first: it resets KeyPos, and a later line moves the key to this level's spot.
 		LocationTwoActive();
 
 		Player.gravity = true;

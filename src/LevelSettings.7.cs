@@ -159,7 +159,7 @@ public partial class LevelSettings : MonoBehaviour
         // therefore reaches the new instance only while each torch starts with none.
         Torchs.transform.GetChild(0).gameObject.AddComponent<TorchFullOpenDoor>();
         Torchs.transform.GetChild(0).GetComponent<TorchFullOpenDoor>().Door = Door;
-        // Flash is read from the key's KeyOpenDoor before line 153 hides the key. GetComponent
+        // Flash is read from the key's KeyOpenDoor before a later line hides the key. GetComponent
         // also finds components on inactive objects, but the Key object must carry KeyOpenDoor or
         // this line throws.
         Torchs.transform.GetChild(0).GetComponent<TorchFullOpenDoor>().Flash = Key.GetComponent<KeyOpenDoor>().Flash;
