@@ -212,7 +212,7 @@ public partial class LevelSettings : MonoBehaviour
 		Key.SetActive(false);
 		// The door is already open only when the stored value is exactly "open". In every other
 		// case the key is still missing, including when the entry does not exist yet.
-		if (PlayerPrefs.GetString("KeyPast") == ("open"))
+		if (PlayerPrefs.GetString("KeyPast") == "open")
 		{
 			Door.GetComponent<Animation>().Play("DoorOpen");
 		}
