@@ -192,7 +192,7 @@ public partial class LevelSettings : MonoBehaviour
 		spawnBulletAndKey.Gun = Gun.transform.GetChild(1).gameObject;
 		// Destroy takes effect at the end of the frame, so both spawners exist for the rest of
 		// this frame.
-		UnityEngine.Object.Destroy(Gun.transform.GetChild(0).GetComponent<SpawnBullet>());
+		Destroy(Gun.transform.GetChild(0).GetComponent<SpawnBullet>());
 		Player.gameObject.AddComponent<PlayerOpenDoor>().Door = Door;
 		// Reads Flash through GetComponent after AddComponent; the component must already be on
 		// the player from the line above, or this throws.
@@ -224,7 +224,7 @@ public partial class LevelSettings : MonoBehaviour
 		Gun.SetActive(value: true);
 		// Removing SpawnBullet stops automatic fire; shots now come only from TouchGunBoomKey when
 		// the gun is pressed.
-		UnityEngine.Object.Destroy(Gun.transform.GetChild(0).GetComponent<SpawnBullet>());
+		Destroy(Gun.transform.GetChild(0).GetComponent<SpawnBullet>());
 		TouchGunBoomKey touchGunBoomKey = Gun.AddComponent<TouchGunBoomKey>();
 		touchGunBoomKey.Bullet = BulletLeft;
 		touchGunBoomKey.Key = KeyLeft;
