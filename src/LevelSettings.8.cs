@@ -45,7 +45,7 @@ public partial class LevelSettings : MonoBehaviour
 		LocationTwoActive();
 		// Slot 17 requires positionKey to hold at least 18 entries.
 		KeyPos.transform.position = positionKey[17].position;
-		Platforms.SetActive(value: true);
+		Platforms.SetActive(true);
 		// The clip is played by name, so the Animation component on Platforms must contain a clip
 		// called "LevelPlatformLeftGameTwo" or nothing moves.
 		Platforms.GetComponent<Animation>().Play("LevelPlatformLeftGameTwo");
@@ -74,7 +74,7 @@ public partial class LevelSettings : MonoBehaviour
 	private void LevelLocationTwoKeys()
 	{
 		LocationTwoActive();
-		KeysGameTwo.SetActive(value: true);
+		KeysGameTwo.SetActive(true);
 		// Slot 12 requires positionKey to hold at least 13 entries.
 		KeyPos.transform.position = positionKey[12].position;
 		ru_TextLevel = "Фальшивые ключи";
@@ -101,7 +101,7 @@ public partial class LevelSettings : MonoBehaviour
 
 	private void LevelGunLeftBullet()
 	{
-		Gun.SetActive(value: true);
+		Gun.SetActive(true);
 		// Swaps in the left-facing bullet prefab on the spawner under the gun's first child; the
 		// gun keeps its default scale and position.
 		Gun.transform.GetChild(0).GetComponent<SpawnBullet>().Bullet = BulletLeft;
@@ -129,7 +129,7 @@ public partial class LevelSettings : MonoBehaviour
 
 	private void LevelGunRightBulletBoomDoor()
 	{
-		Gun.SetActive(value: true);
+		Gun.SetActive(true);
 		// A negative X scale mirrors the gun so it fires to the right, which is why BulletRight is
 		// assigned below rather than BulletLeft.
 		Gun.transform.localScale = new Vector3(-1f, 1f, 1f);
@@ -181,7 +181,7 @@ public partial class LevelSettings : MonoBehaviour
 		// Retags the key as "Finish"; anything that looks up objects by this tag will now find the
 		// key.
 		Key.tag = "Finish";
-		Gun.SetActive(value: true);
+		Gun.SetActive(true);
 		// SpawnBulletAndKey is added beside the original SpawnBullet, and the old spawner is
 		// destroyed just after, so only the new one keeps firing.
 		SpawnBulletAndKey spawnBulletAndKey = Gun.transform.GetChild(0).gameObject.AddComponent<SpawnBulletAndKey>();
@@ -221,7 +221,7 @@ public partial class LevelSettings : MonoBehaviour
 
 	private void LevelGunLeftTouchBoomKey()
 	{
-		Gun.SetActive(value: true);
+		Gun.SetActive(true);
 		// Removing SpawnBullet stops automatic fire; shots now come only from TouchGunBoomKey when
 		// the gun is pressed.
 		Destroy(Gun.transform.GetChild(0).GetComponent<SpawnBullet>());
@@ -235,7 +235,7 @@ public partial class LevelSettings : MonoBehaviour
 		// Flash is read from Key's KeyOpenDoor before Key is deactivated; GetComponent still works
 		// on an inactive object, but keep this order if that changes.
 		Player.gameObject.GetComponent<PlayerOpenDoor>().Flash = Key.GetComponent<KeyOpenDoor>().Flash;
-		Key.SetActive(value: false);
+		Key.SetActive(false);
 		ru_TextLevel = "Постреляем?";
 		ru_TextAnswer = "Чтобы стрелять, нажимай пальцем на пушку. Среди снарядов будет ключ.";
 		en_TextLevel = "Let's do some shooting?";
@@ -262,14 +262,14 @@ public partial class LevelSettings : MonoBehaviour
 	{
 		// Moves the level title so it stays visible once the level is flipped upside down below.
 		LevelTextMesh.transform.position = new Vector3(0f, -0.7f, -1f);
-		Torchs.SetActive(value: false);
+		Torchs.SetActive(false);
 		// A Y scale of -1 mirrors the whole level vertically, turning floors into ceilings.
 		Level.transform.localScale = new Vector3(1f, -1f, 1f);
 		// Both gravity flags are set so the player falls upward to match the flipped level.
 		Player.gravity = true;
 		Player.gravityUpDown = true;
 		// The jump button is hidden because jumping has no use while gravity is reversed.
-		Joystick.Button_Jump.gameObject.SetActive(value: false);
+		Joystick.Button_Jump.gameObject.SetActive(false);
 		// Fixed start point for the flipped layout; the player's scene position would lie outside
 		// it.
 		PlayerGameObject.transform.position = new Vector2(-3.4f, 0.32f);
@@ -300,7 +300,7 @@ public partial class LevelSettings : MonoBehaviour
 
 	private void LevelTeleports()
 	{
-		Teleports.SetActive(value: true);
+		Teleports.SetActive(true);
 		ru_TextLevel = "Телепорты";
 		ru_TextAnswer = "Сложно? Можешь пропустить уровень.";
 		en_TextLevel = "Teleporters";
@@ -431,9 +431,9 @@ public partial class LevelSettings : MonoBehaviour
 		// Set to 2 while the hint asks for 3 keys; the counter's meaning depends on the code that
 		// reads countTouchKey.
 		countTouchKey = 2;
-		KeysTap.SetActive(value: true);
+		KeysTap.SetActive(true);
 		// The scene key is hidden so the tapped keys are the only route to the door.
-		Key.SetActive(value: false);
+		Key.SetActive(false);
 		ru_TextLevel = "Помоги взять ключи";
 		ru_TextAnswer = "Нажми на ключ пальцем, чтобы взять его. Нужны все 3 ключа!";
 		en_TextLevel = "Help to take the keys";
@@ -460,10 +460,10 @@ public partial class LevelSettings : MonoBehaviour
 	{
 		// Turns on the player's third child for this level; the player must have at least three
 		// children.
-		Player.transform.GetChild(2).gameObject.SetActive(value: true);
+		Player.transform.GetChild(2).gameObject.SetActive(true);
 		countTouchKey = 2;
-		KeysDiePlayer.SetActive(value: true);
-		Key.SetActive(value: false);
+		KeysDiePlayer.SetActive(true);
+		Key.SetActive(false);
 		// Raises the sign's sorting order to 2 so it draws in front of the keys placed on it.
 		Table.GetComponent<SpriteRenderer>().sortingOrder = 2;
 		ru_TextLevel = "Не все ключи\nодинаково полезны";
@@ -493,7 +493,7 @@ public partial class LevelSettings : MonoBehaviour
 		// TapTapPlayerToKey receives KeyPos, the key's position holder, and the scene key is
 		// hidden until the player is tapped.
 		Player.gameObject.AddComponent<TapTapPlayerToKey>().Key = KeyPos;
-		Key.SetActive(value: false);
+		Key.SetActive(false);
 		ru_TextLevel = "Ты не брал ключ?";
 		ru_TextAnswer = "Нажми пальцем на персонажа 5 раз и ключ выпадет у него из кармана.";
 		en_TextLevel = "Haven't you taken \nthe key?";
@@ -521,8 +521,8 @@ public partial class LevelSettings : MonoBehaviour
 		KeyToKeyEmpty();
 		// The real door is hidden and a fake door shown, so the level is finished through
 		// DoorFake.
-		DoorFake.SetActive(value: true);
-		Door.SetActive(value: false);
+		DoorFake.SetActive(true);
+		Door.SetActive(false);
 		// Slot 5 requires positionKey to hold at least 6 entries.
 		KeyPos.transform.position = positionKey[5].position;
 		ru_TextLevel = "Другой механизм";
@@ -549,16 +549,16 @@ public partial class LevelSettings : MonoBehaviour
 
 	private void LevelKeyMove()
 	{
-		Key.SetActive(value: false);
-		KeyControl.SetActive(value: true);
+		Key.SetActive(false);
+		KeyControl.SetActive(true);
 		// The player's movement buttons are swapped for the key's own buttons, so input drives the
 		// key instead of the player.
-		Joystick.Button_Jump.gameObject.SetActive(value: false);
-		Joystick.Button_Left.gameObject.SetActive(value: false);
-		Joystick.Button_Right.gameObject.SetActive(value: false);
-		Joystick.Button_Jump_Key.gameObject.SetActive(value: true);
-		Joystick.Button_Left_Key.gameObject.SetActive(value: true);
-		Joystick.Button_Right_Key.gameObject.SetActive(value: true);
+		Joystick.Button_Jump.gameObject.SetActive(false);
+		Joystick.Button_Left.gameObject.SetActive(false);
+		Joystick.Button_Right.gameObject.SetActive(false);
+		Joystick.Button_Jump_Key.gameObject.SetActive(true);
+		Joystick.Button_Left_Key.gameObject.SetActive(true);
+		Joystick.Button_Right_Key.gameObject.SetActive(true);
 		ru_TextLevel = "Ключ спешит навстречу";
 		ru_TextAnswer = "Сложно? Можешь пропустить уровень.";
 		en_TextLevel = "The key is going \ntowards";
@@ -585,8 +585,8 @@ public partial class LevelSettings : MonoBehaviour
 	{
 		// The light and its first child are enabled before Dark() is called, so the lit area
 		// exists once the level goes dark.
-		LightToLevel.SetActive(value: true);
-		LightToLevel.transform.GetChild(0).gameObject.SetActive(value: true);
+		LightToLevel.SetActive(true);
+		LightToLevel.transform.GetChild(0).gameObject.SetActive(true);
 		Dark();
 		ru_TextLevel = "Страшно?";
 		ru_TextAnswer = "Сложно? Можешь пропустить уровень.";
