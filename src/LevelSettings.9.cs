@@ -28,7 +28,7 @@ private void LevelDarkFireFlyGo(){Dark();//Вызов параметров ни�
 FireFly.SetActive(true);//Включаем нюктоциклов//
 ru_TextLevel="В свете прожектора";ru_TextAnswer="Сложно? Можешь пропустить уровень.";en_TextLevel="In the spotlight";en_TextAnswer="Too difficult? You can skip the level.";it_TextLevel="Alla luce di faro";it_TextAnswer="È difficile? Puoi saltare un livello.";fr_TextLevel="À la lumière du projecteur";fr_TextAnswer="Dur? Tu peux sauter le niveau.";sp_TextLevel="A la luz de los faros";sp_TextAnswer="¿Es complicado? Puedes saltar el nivel.";gr_TextLevel="Im Scheinwerferlicht";gr_TextAnswer="Schwer? Du darfst das Level fortlassen.";pr_TextLevel="Na luz de projetor";pr_TextAnswer="Complicado? Podes deixar passar o nível.";ja_TextLevel=string.Empty;ja_TextAnswer=string.Empty;ch_TextLevel=string.Empty;ch_TextAnswer=string.Empty;ko_TextLevel=string.Empty;ko_TextAnswer=string.Empty;}
 //Факел драг н дроп//
-private void LevelDrakTorchLIghtDragAndDrop(){Dark();//Вызов параметров нижних переменных//
+private void LevelDarkTorchLightDragAndDrop(){Dark();//Вызов параметров нижних переменных//
 // Here Dark() runs before the level light is turned on, the reverse of LevelDarkTorchLight, so the
 // torch is lit on top of the darkness.
 LightToLevel.SetActive(true);//Делаем видимым свет на уровне

@@ -626,7 +626,7 @@ public partial class LevelSettings : MonoBehaviour
         LevelKeysNumberLevel();
         break;
       case 127:
-        LevelDrakTorchLIghtDragAndDrop();
+        LevelDarkTorchLightDragAndDrop();
         break;
       case 128:
         LevelGunRightBulletBoomDoor();
