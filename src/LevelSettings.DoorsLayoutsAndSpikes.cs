@@ -81,7 +81,7 @@ public partial class LevelSettings : MonoBehaviour
         Exit.transform.position = new Vector3(3.96f, 1.71f, 0f);
         // Removing KeyOpenDoor leaves only KeyOpenTheeDoor to react to the key, so the regular
         // door logic cannot also run on this stage.
-        UnityEngine.Object.Destroy(Key.GetComponent<KeyOpenDoor>());
+        Destroy(Key.GetComponent<KeyOpenDoor>());
 
         this.ru_TextLevel = "Только один";
         this.ru_TextAnswer = "Верный выход в правом верхнем углу.";
