@@ -71,7 +71,7 @@ public static class GameScene
 		spine.GetComponent<BoxCollider2D>().isTrigger = true;
 
 		level.LevelTextMesh = Host.Obj("LevelText", null, typeof(TextMesh)).GetComponent<TextMesh>();
-		level.Joystick = Joystick(level.Player);
+		level.Joystick = Joystick();
 		level.AnswerText = AdsScene.Game(level.Joystick.gameObject, level.Joystick.Button_Help);
 		level.Joystick.Button_Fake_Help.onClick.AddListener(level.Joystick.Button_Help.GetComponent<ButtonHelp>().HelpClick);
 		level.Exit = Part("Exit");
@@ -283,7 +283,7 @@ public static class GameScene
 	}
 
 	/// <summary>The on-screen controls: a button for each of Joystick's fields, the special sets hidden until a level shows them.</summary>
-	static Joystick Joystick(PlayerController player)
+	static Joystick Joystick()
 	{
 		var canvas = Host.UI("Joystick");
 		var joystick = Host.Add<Joystick>(canvas);
